@@ -445,7 +445,7 @@ namespace Pellemex
              // The missed-event check is delayed by the CheckMissedEventTimer interval of 7000 ms
              // so it runs after startup instead of during Load. It runs only when the note has a
              // planner date set and the program option is on.
-             if (DateEvent.Mode != PlannerMode.NoSet && Program.MissedEvent)  CheckMissedEventTimer.Enabled = true;
+             if (DateEvent.Mode != Planner.RepeatMode.None && Program.MissedEvent)  CheckMissedEventTimer.Enabled = true;
         }
 
         private void Note_Resize(object sender, EventArgs e)// изменение размеров
@@ -698,7 +698,7 @@ namespace Pellemex
             DateTime nextDate = NotePlanner.GetNextDate();
             // The bell and date are hidden when no mode is set or when the planner reports no next
             // date.
-            if (NotePlanner.DateEvent.Mode == PlannerMode.NoSet || nextDate == Planner.NullDate)
+            if (NotePlanner.DateEvent.Mode == Planner.RepeatMode.None || nextDate == Planner.NullDate)
             {
                 NoteBellImg.Visible = false;
                 NoteNextDateLabel.Visible = false;

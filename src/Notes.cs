@@ -17,7 +17,7 @@ namespace Pellemex
     public class Notes
         {
         private List<Note> NoteList;
-        private List<Note> RecycleList;
+        internal List<Note> RecycleList;
         private int listIndex;
         private int alarmID;
         public enum NoteListName

@@ -25,7 +25,7 @@ namespace Pellemex
 			SoundFileСomboBox.Enabled = Program.playSound;
 			SelectFileButton.Enabled = Program.playSound;
 			PlayButton.Enabled = Program.playSound;
-            ScrolCheckBox.Checked = Program.ShowScrollBars;
+            ScrolCheckBox.Checked = Program.NoteBox.ShowScrollBar;
 
 			InitComboBox();
 
@@ -282,11 +282,11 @@ namespace Pellemex
 		{
 			if (ScrolCheckBox.Checked)
 			{
-				Program.ShowScrollBars =  true;
+				Program.NoteBox.ShowScrollBar =  true;
 			}
 			else 
 			{
-				Program.ShowScrollBars = false; 
+				Program.NoteBox.ShowScrollBar = false; 
 			}
 		}
 	}

@@ -29,7 +29,7 @@ namespace Pellemex
         }
 
         /// <summary>
-        /// Fills the list from Program.RecycleNotes in order, so a row's index equals the note's
+        /// Fills the list from Program.NoteBox.RecycleList in order, so a row's index equals the note's
         /// position there. The draw and menu handlers rely on this.
         /// </summary>
         private void RecycleWnd_Load(object sender, EventArgs e)
@@ -37,10 +37,10 @@ namespace Pellemex
             // Column 0 gets no text. The DrawSubItem handler paints the note's colour swatch there
             // instead.
             RecycleViewList.OwnerDraw = true;
-            Program.LoadRecycleList();
+            Program.LoadNoteList(Notes.NoteListName.Recycle);
             int i = 0;
 
-            foreach (Note note in Program.RecycleNotes)
+            foreach (Note note in Program.NoteBox.RecycleList)
             {
                 var item = new ListViewItem();
                 item.Name = i.ToString();
@@ -61,10 +61,10 @@ namespace Pellemex
 
                 item.UseItemStyleForSubItems = false;
                 var subRemoveDate = new ListViewItem.ListViewSubItem();
-                subRemoveDate.Text = note.removedDate.ToString();
+                subRemoveDate.Text = note.RemovedDate.ToString();
                 item.SubItems.Add(subRemoveDate);
                 var subCreationtDate = new ListViewItem.ListViewSubItem();
-                subCreationtDate.Text = note.creationDate.ToString();
+                subCreationtDate.Text = note.CreationDate.ToString();
                 item.SubItems.Add(subCreationtDate);
 
                 RecycleViewList.Items.Add(item);
@@ -84,7 +84,7 @@ namespace Pellemex
                 rect.Width = 20;
                 rect.Height = 10;
                 int item = e.Item.Index;
-                var brush = new SolidBrush(Program.RecycleNotes[item].BackColor);
+                var brush = new SolidBrush(Program.NoteBox.RecycleList[item].BackColor);
                 var n1Pen = new Pen(Color.DarkGray, 1);
                 e.Graphics.FillRectangle(brush, rect);
                 e.Graphics.DrawRectangle(n1Pen, rect);
@@ -246,11 +246,11 @@ namespace Pellemex
                 return;
             }
             // MultiSelect is off, so the first selected row is the only one. The id is read before
-            // the row is removed, while the index still points into RecycleNotes.
+            // the row is removed, while the index still points into RecycleList.
             int index = RecycleViewList.SelectedItems[0].Index;
-            int id = Program.RecycleNotes[index].id;
+            int id = Program.NoteBox.RecycleList[index].id;
             RecycleViewList.Items.RemoveAt(index);
-            Program.RestoreNote(id);
+            Program.NoteBox.RestoreNote(id);
         }
 
         private void RecycleMenu_Delete_Click(object sender, EventArgs e)
@@ -260,15 +260,15 @@ namespace Pellemex
                 return;
             }
             int index = RecycleViewList.SelectedItems[0].Index;
-            int id = Program.RecycleNotes[index].id;
+            int id = Program.NoteBox.RecycleList[index].id;
             RecycleViewList.Items.RemoveAt(index);
-            Program.DeleteFromRecycle(id);
+            Program.NoteBox.RemoveFromList(Notes.NoteListName.Recycle, id);
         }
 
         private void BtnClear_Click(object sender, EventArgs e)
         {
             RecycleViewList.Items.Clear();
-            Program.RecycleErase();
+            Program.NoteBox.RecycleErase();
         }
 
         private void BtnClose_Click(object sender, EventArgs e)
