@@ -112,6 +112,7 @@ namespace Pellemex
                 lang = Thread.CurrentThread.CurrentCulture.ToString();
                 firstStart = false;
 
+                NoteBox.ShowWelcomNote();
                 NoteBox.CreateNewNote();
             }
             else if (LoadSettings())
