@@ -316,7 +316,7 @@ namespace Pellemex
                                     // The stored culture also drives Convert parsing of dates and
                                     // numbers in LoadNoteList. Notes are written in the same
                                     // culture in ClosePelleMex, so the two must stay in step.
-                                    Application.CurrentCulture = new System.Globalization.CultureInfo(lang);
+                                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(lang);
                                     break;
                                 case "creation_string_format":
                                     CreationStringFormat = (DateStringStyle)(Convert.ToInt32(child.InnerText));
@@ -347,7 +347,7 @@ namespace Pellemex
         {
             // Dates and font sizes are written with culture-dependent ToString. Setting the saved
             // culture first makes the output match what LoadNoteList parses with Convert.
-            Application.CurrentCulture = new System.Globalization.CultureInfo(lang);
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(lang);
             //save 
             XmlWriterSettings XWS = new XmlWriterSettings();
             XWS.Indent = true;
