@@ -256,7 +256,10 @@ namespace Pellemex
 			// set on the up-down boxes. Values outside those limits throw.
 			PlannerUpDownHour.Value = (decimal)_DateEvent.StartDate.Hour;
 			PlannerUpDownMinute.Value = (decimal)_DateEvent.StartDate.Minute;
-			PlannerCalendar.SetDate( _DateEvent.StartDate );
+			// A note that was never planned holds NullDate, which lies before the calendar's
+			// first date, so the calendar then keeps today.
+			if ( _DateEvent.StartDate != Planner.NullDate )
+				PlannerCalendar.SetDate( _DateEvent.StartDate );
 
 			// Each weekday is looked up by its single digit within DaysOfWeek. The digits 0 to 6
 			// are each one character, so finding a digit anywhere in the string means that day is
