@@ -19,6 +19,8 @@ namespace Pellemex
 
 
         private static Mutex appMutex = null;
+        // The UI thread's context: the update check answers on a timer thread.
+        private static SynchronizationContext uiContext;
 
         #region vars
 
@@ -186,6 +188,7 @@ namespace Pellemex
             //workers
             //----web
             //--update
+            uiContext = new WindowsFormsSynchronizationContext();
             UpdateInfo.StartPeriodicCheck(checkUpdate);
 
             //----work with local resource
@@ -826,11 +829,11 @@ namespace Pellemex
         static void UpdateInfo_OnCheck(WebCheck.UpdateResult updateResult, string lastVer)
         {
             // Only a newer version produces a balloon. Other results are ignored without a
-            // message.
+            // message. The balloon is shown from the UI thread.
             if (updateResult == WebCheck.UpdateResult.UPDATE_NEW)
             {
                 string msg = GetStringFromResource("MsgUpdate1") + " (" + lastVer + ") " + GetStringFromResource("MsgUpdate2");
-                ShowBallonMsg(msg, ActionClick.OpenUrl);
+                uiContext.Post(delegate { ShowBallonMsg(msg, ActionClick.OpenUrl); }, null);
             }
         }
         #endregion
