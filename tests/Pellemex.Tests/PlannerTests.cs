@@ -1,0 +1,75 @@
+using System;
+using Xunit;
+
+namespace Pellemex.Tests
+{
+    public class PlannerTests
+    {
+        private static Planner PlannerWith(Planner.RepeatMode mode, DateTime start, string daysOfWeek = "", string daysOfMonth = "", DateTime created = default(DateTime))
+        {
+            var planner = new Planner();
+            planner.DateEvent = new Planner.Date { Mode = mode, StartDate = start, DaysOfWeek = daysOfWeek, DaysOfMonth = daysOfMonth, CreationEventDate = created };
+            return planner;
+        }
+
+        private static DateTime ToMinute(DateTime time)
+        {
+            return new DateTime(time.Year, time.Month, time.Day, time.Hour, time.Minute, 0);
+        }
+
+        [Fact]
+        public void Once_NextDateIsTheStartUntilItPasses()
+        {
+            DateTime soon = ToMinute(DateTime.Now.AddMinutes(2));
+            Assert.Equal(soon, PlannerWith(Planner.RepeatMode.One, soon).GetNextDate());
+            Assert.Equal(Planner.NullDate, PlannerWith(Planner.RepeatMode.One, DateTime.Now.AddDays(-1)).GetNextDate());
+            Assert.Equal(Planner.NullDate, new Planner().GetNextDate());
+        }
+
+        [Fact]
+        public void Weekly_TodaysPassedSlotMovesToTheSameDayNextWeek()
+        {
+            DateTime today = DateTime.Today;
+            string day = ((int)today.DayOfWeek).ToString();
+            Assert.Equal(today.AddDays(7), PlannerWith(Planner.RepeatMode.Weekly, today, day).GetNextDate());
+
+            string tomorrow = ((int)today.AddDays(1).DayOfWeek).ToString();
+            Assert.Equal(today.AddDays(1), PlannerWith(Planner.RepeatMode.Weekly, today, tomorrow + " " + day).GetNextDate());
+        }
+
+        [Fact]
+        public void Monthly_TodaysPassedSlotMovesToNextMonth_DaysPastTheMonthAreSkipped()
+        {
+            DateTime today = DateTime.Today;
+            int daysInMonth = DateTime.DaysInMonth(today.Year, today.Month);
+            Assert.Equal(today.AddDays(daysInMonth), PlannerWith(Planner.RepeatMode.Monthly, today, daysOfMonth: today.Day.ToString()).GetNextDate());
+
+            DateTime next = PlannerWith(Planner.RepeatMode.Monthly, today, daysOfMonth: "1 32").GetNextDate();
+            Assert.Equal(new DateTime(today.Year, today.Month, 1).AddMonths(1), next);
+        }
+
+        [Fact]
+        public void MissedEvent_ReportedOnceAndNotBeforeTheEventWasMade()
+        {
+            DateTime today = DateTime.Today;
+            string day = ((int)today.DayOfWeek).ToString();
+            Planner planner = PlannerWith(Planner.RepeatMode.Weekly, today, day, created: today.AddDays(-30));
+            int fired = 0;
+            planner.OnTime += () => fired++;
+
+            Assert.True(planner.CheckMissedEvent());
+            Assert.Equal(today, planner.DateEvent.LastEventDate);
+            Assert.False(planner.CheckMissedEvent());
+            Assert.Equal(1, fired);
+
+            Planner fresh = PlannerWith(Planner.RepeatMode.Weekly, today, day, created: DateTime.Now);
+            fresh.OnTime += () => fired++;
+            Assert.False(fresh.CheckMissedEvent());
+
+            Planner monthly = PlannerWith(Planner.RepeatMode.Monthly, today, daysOfMonth: today.Day.ToString(), created: today.AddDays(-1));
+            monthly.OnTime += () => fired++;
+            Assert.True(monthly.CheckMissedEvent());
+            Assert.Equal(2, fired);
+        }
+    }
+}
