@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -152,11 +151,15 @@ namespace Pellemex.Tests
             session.Ui(() => { foreach (Form old in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name.Contains("Balloon")).ToArray()) old.Close(); });
 
             // The update check answers on a timer thread.
-            Task.Run(() => onCheck.Invoke(null, new object[] { WebCheck.UpdateResult.UPDATE__NO, "1.20.12" })).Wait();
+            var timerThread = new Thread(() => onCheck.Invoke(null, new object[] { WebCheck.UpdateResult.UPDATE__NO, "1.20.12" }));
+            timerThread.Start();
+            timerThread.Join();
             Thread.Sleep(500);
             Assert.Empty(balloons());
 
-            Task.Run(() => onCheck.Invoke(null, new object[] { WebCheck.UpdateResult.UPDATE_NEW, "1.20.13" })).Wait();
+            timerThread = new Thread(() => onCheck.Invoke(null, new object[] { WebCheck.UpdateResult.UPDATE_NEW, "1.20.13" }));
+            timerThread.Start();
+            timerThread.Join();
             ProgramSession.WaitFor(() => balloons().Length == 1);
             Assert.False(session.Ui(() => balloons()[0].InvokeRequired));
         }

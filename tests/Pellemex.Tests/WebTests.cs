@@ -80,7 +80,7 @@ namespace Pellemex.Tests
             }
 
             var unreachable = new WebCheck("http://127.0.0.1:9/ver-info", "1.20.12");
-            unreachable.OnCheck += (result, version) => Assert.True(false, "no answer, no report");
+            unreachable.OnCheck += (result, version) => Assert.Fail("no answer, no report");
             unreachable.UpdateTimer_Tick(null, null);
             Assert.Equal(9, unreachable.connectionCnt);
             Assert.Equal(WebCheck.UpdateResult.UPDATE_NETWORK_ERROR, unreachable.lastResult);
