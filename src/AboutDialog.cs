@@ -37,7 +37,6 @@ namespace Pellemex
             this.AboutPicture.Location = new Point(12, 12);
             this.AboutPicture.Name = "AboutPicture";
             this.AboutPicture.Size = new Size(64, 64);
-            this.AboutPicture.SizeMode = PictureBoxSizeMode.Zoom;
             // 
             // AboutNameLabel
             // 

@@ -126,6 +126,7 @@ namespace Pellemex.Tests
             session.Ui(() =>
             {
                 Assert.Contains(dialog.Controls.Cast<Control>(), control => control.Text.Contains(Program.programVersion));
+                Assert.NotNull(dialog.Controls.OfType<PictureBox>().Single().Image);
                 dialog.Close();
             });
         }
