@@ -164,24 +164,24 @@ namespace Pellemex.Tests
             Program.showBaloon = true;
             Program.animateWindow = true;
             Program.playSound = true;
-            DateTime today = DateTime.Today;
+            DateTime yesterdayNoon = DateTime.Today.AddDays(-1).AddHours(12);
             Note note = session.Ui(() =>
             {
                 var planned = new Note { id = 900, NoteText = "call back", Location = new Point(800, 600) };
                 planned.DateEvent = new Planner.Date
                 {
                     Mode = Planner.RepeatMode.Weekly,
-                    DaysOfWeek = ((int)today.DayOfWeek).ToString(),
+                    DaysOfWeek = ((int)yesterdayNoon.DayOfWeek).ToString(),
                     DaysOfMonth = string.Empty,
-                    StartDate = today,
-                    CreationEventDate = today.AddDays(-30),
+                    StartDate = yesterdayNoon,
+                    CreationEventDate = yesterdayNoon.AddDays(-30),
                 };
                 Program.NoteBox.AddNoteToList(Notes.NoteListName.Real, planned);
                 Program.NoteBox.ShowNote(planned.id);
                 return planned;
             });
             ProgramSession.WaitFor(() => session.Ui(() => note.Alarm), 15);
-            Assert.Equal(today, note.DateEvent.LastEventDate);
+            Assert.Equal(yesterdayNoon, note.DateEvent.LastEventDate);
             ProgramSession.WaitFor(() => session.Ui(() => note.Location) != new Point(800, 600));
 
             session.Ui(() => ProgramSession.Raise(ProgramSession.Find<RichTextBox>(note, "NoteRichTextBox"), "OnClick"));

@@ -51,24 +51,25 @@ namespace Pellemex.Tests
         [Fact]
         public void MissedEvent_ReportedOnceAndNotBeforeTheEventWasMade()
         {
-            DateTime today = DateTime.Today;
-            string day = ((int)today.DayOfWeek).ToString();
-            Planner planner = PlannerWith(Planner.RepeatMode.Weekly, today, day, created: today.AddDays(-30));
+            DateTime yesterdayNoon = DateTime.Today.AddDays(-1).AddHours(12);
+            string day = ((int)yesterdayNoon.DayOfWeek).ToString();
+            Planner planner = PlannerWith(Planner.RepeatMode.Weekly, yesterdayNoon, day, created: yesterdayNoon.AddDays(-30));
             int fired = 0;
             planner.OnTime += () => fired++;
 
             Assert.True(planner.CheckMissedEvent());
-            Assert.Equal(today, planner.DateEvent.LastEventDate);
+            Assert.Equal(yesterdayNoon, planner.DateEvent.LastEventDate);
             Assert.False(planner.CheckMissedEvent());
             Assert.Equal(1, fired);
 
-            Planner fresh = PlannerWith(Planner.RepeatMode.Weekly, today, day, created: DateTime.Now);
+            Planner fresh = PlannerWith(Planner.RepeatMode.Weekly, yesterdayNoon, day, created: DateTime.Now);
             fresh.OnTime += () => fired++;
             Assert.False(fresh.CheckMissedEvent());
 
-            Planner monthly = PlannerWith(Planner.RepeatMode.Monthly, today, daysOfMonth: today.Day.ToString(), created: today.AddDays(-1));
+            Planner monthly = PlannerWith(Planner.RepeatMode.Monthly, yesterdayNoon, daysOfMonth: yesterdayNoon.Day.ToString(), created: yesterdayNoon.AddDays(-1));
             monthly.OnTime += () => fired++;
             Assert.True(monthly.CheckMissedEvent());
+            Assert.Equal(yesterdayNoon, monthly.DateEvent.LastEventDate);
             Assert.Equal(2, fired);
         }
     }
