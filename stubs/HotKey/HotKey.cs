@@ -35,6 +35,8 @@ namespace HotKey
         private const int GrabModeAsync = 1;
         private const uint LockMask = 2, Mod2Mask = 16;
         private const uint ModifierMasks = 1 | 4 | 8 | 64;
+        // The same combination is grabbed with Caps Lock and Num Lock on or off.
+        private static readonly uint[] LockStates = { 0, LockMask, Mod2Mask, LockMask | Mod2Mask };
 
         private static IntPtr display = IntPtr.Zero;
         private static IntPtr root;
@@ -69,8 +71,7 @@ namespace HotKey
             if (keyCode == 0)
                 return;
             modifierMask = ToX11Mask(keyModifier);
-            // The same combination is grabbed with Caps Lock and Num Lock on or off.
-            foreach (uint locks in new uint[] { 0, LockMask, Mod2Mask, LockMask | Mod2Mask })
+            foreach (uint locks in LockStates)
                 XGrabKey(display, keyCode, modifierMask | locks, root, false, GrabModeAsync, GrabModeAsync);
             XFlush(display);
             registered.Add(this);
@@ -80,7 +81,7 @@ namespace HotKey
         {
             if (!registered.Remove(this))
                 return;
-            foreach (uint locks in new uint[] { 0, LockMask, Mod2Mask, LockMask | Mod2Mask })
+            foreach (uint locks in LockStates)
                 XUngrabKey(display, keyCode, modifierMask | locks, root);
             XFlush(display);
         }

@@ -22,7 +22,7 @@ namespace Pellemex.Tests
     /// </summary>
     public class ProgramSession
     {
-        public static readonly CultureInfo En = new CultureInfo("en-US");
+        private static readonly CultureInfo En = new CultureInfo("en-US");
         public readonly string ProfileFolder;
         private readonly Thread uiThread;
 
@@ -57,7 +57,7 @@ namespace Pellemex.Tests
             WaitFor(() => Program.ContextMenu != null && Program.NoteBox.GetListCount(Notes.NoteListName.Real) > 0);
         }
 
-        public static string NoteXml(int id, string text, string created)
+        private static string NoteXml(int id, string text, string created)
         {
             return "<note id=\"" + id + "\"><text>" + text + "</text><color>65535</color><text_color>0</text_color>" +
                 "<position_x>300</position_x><position_y>300</position_y><width>300</width><height>150</height>" +
