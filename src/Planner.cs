@@ -125,16 +125,16 @@ namespace Pellemex
             {
                 case RepeatMode.One:
                     {
-                        // Compares only month, day, hour and minute, so the start year is not
-                        // checked against the current year; NullDate is returned when the date is
-                        // already past.
-                        if ((NowDate.Month <= DateEvent.StartDate.Month && NowDate.Day < DateEvent.StartDate.Day) ||
-                            (NowDate.Month < DateEvent.StartDate.Month))
+                        // Compares the year, then month, day, hour and minute; NullDate is returned
+                        // when the date is already past.
+                        if (NowDate.Year < DateEvent.StartDate.Year || (NowDate.Year == DateEvent.StartDate.Year &&
+                            ((NowDate.Month <= DateEvent.StartDate.Month && NowDate.Day < DateEvent.StartDate.Day) ||
+                            (NowDate.Month < DateEvent.StartDate.Month))))
                         {
                             rezDate = new DateTime(DateEvent.StartDate.Year, DateEvent.StartDate.Month, DateEvent.StartDate.Day,
                                                    DateEvent.StartDate.Hour, DateEvent.StartDate.Minute,0);
                         }
-                        if (NowDate.Month == DateEvent.StartDate.Month && NowDate.Day == DateEvent.StartDate.Day
+                        if (NowDate.Year == DateEvent.StartDate.Year && NowDate.Month == DateEvent.StartDate.Month && NowDate.Day == DateEvent.StartDate.Day
                             && (NowDate.Hour < DateEvent.StartDate.Hour || (NowDate.Hour == DateEvent.StartDate.Hour && NowDate.Minute < DateEvent.StartDate.Minute)))
                         {
                             rezDate = new DateTime(DateEvent.StartDate.Year, DateEvent.StartDate.Month, DateEvent.StartDate.Day,
@@ -144,6 +144,8 @@ namespace Pellemex
                     }
                 case RepeatMode.Weekly:
                     {
+                        // With no day chosen there is no date.
+                        if (DateEvent.DaysOfWeek.Length == 0) break;
                         // Days come as space-separated numbers where 0 means Sunday; Sunday is
                         // mapped to 7 so the week runs Monday=1 through Sunday=7 and sorts
                         // correctly.
@@ -188,6 +190,7 @@ namespace Pellemex
                     }
                 case RepeatMode.Monthly:
                     {
+                        if (DateEvent.DaysOfMonth.Length == 0) break;
                         daysArray = DateEvent.DaysOfMonth.Split(' ');
                         repeatDays = new int[daysArray.Length];
                         for (int i = 0; i < repeatDays.Length; i++)
@@ -220,6 +223,10 @@ namespace Pellemex
                             // Wraps to the first listed day of the next month; e.g. on the 28th of
                             // a 30-day month with days 5 and 15, delta = 30-28+5 = 7, the 5th.
                             dayDelta = (DateTime.DaysInMonth(NowDate.Year, NowDate.Month) - NowDate.Day) + needDay;
+                            // A day that next month lacks, e.g. the 30th after January, comes in the
+                            // month after it.
+                            if (needDay > DateTime.DaysInMonth(NowDate.AddMonths(1).Year, NowDate.AddMonths(1).Month))
+                                dayDelta += DateTime.DaysInMonth(NowDate.AddMonths(1).Year, NowDate.AddMonths(1).Month);
                             rezDay = NowDate.AddDays(dayDelta);
                         }
                         rezDate = new DateTime(rezDay.Year, rezDay.Month, rezDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
@@ -266,6 +273,9 @@ namespace Pellemex
                 return true;
             }
             else {
+                // A minute that went by unseen, e.g. while the computer slept, moves the next date
+                // on, so later events still fire.
+                if (NearEventDate != NullDate && nowDate > NearEventDate) NearEventDate = GetNextDate();
                 return false;
                 }
             }
@@ -293,6 +303,8 @@ namespace Pellemex
                     }
                 case RepeatMode.Weekly:
                     {
+                        // With no day chosen there is no date.
+                        if (DateEvent.DaysOfWeek.Length == 0) break;
                         daysArray = DateEvent.DaysOfWeek.Split(' ');
                         repeatDays = new int[daysArray.Length];
                         for (int i = 0; i < repeatDays.Length; i++)
@@ -339,6 +351,7 @@ namespace Pellemex
                     }
                 case RepeatMode.Monthly:
                     {
+                        if (DateEvent.DaysOfMonth.Length == 0) break;
                         daysArray = DateEvent.DaysOfMonth.Split(' ');
                         repeatDays = new int[daysArray.Length];
                         for (int i = 0; i < repeatDays.Length; i++)
@@ -370,15 +383,23 @@ namespace Pellemex
                         if (needDay == 0)
                         {
                             needDay = repeatDays[repeatDays.Length - 1];
+                            // The previous month may lack the latest days, e.g. the 31st after
+                            // November: the latest day it has is taken, and when it has none of them,
+                            // the latest day of the month before it.
+                            int previousMonthDays = DateTime.DaysInMonth(NowDate.AddMonths(-1).Year, NowDate.AddMonths(-1).Month);
+                            if (repeatDays[0] > previousMonthDays)
+                                dayDelta = DateTime.DaysInMonth(NowDate.AddMonths(-2).Year, NowDate.AddMonths(-2).Month);
+                            else
+                                foreach (int cDay in repeatDays) if (cDay <= previousMonthDays) needDay = cDay;
                             if (NowDate.Month == 1)
                             {
                                 // January steps back into December of the previous year, so the
                                 // previous month's length is taken from that year.
-                                dayDelta = DateTime.DaysInMonth(NowDate.Year - 1, 12) - needDay + NowDate.Day;
+                                dayDelta += DateTime.DaysInMonth(NowDate.Year - 1, 12) - needDay + NowDate.Day;
                             }
                             else
                             {
-                                dayDelta = DateTime.DaysInMonth(NowDate.Year, NowDate.Month - 1) - needDay + NowDate.Day;
+                                dayDelta += DateTime.DaysInMonth(NowDate.Year, NowDate.Month - 1) - needDay + NowDate.Day;
                             }
                             lastDay = NowDate.AddDays(-dayDelta);
                             rezDate = new DateTime(lastDay.Year, lastDay.Month, lastDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Xunit;
 
 namespace Pellemex.Tests
@@ -24,6 +25,10 @@ namespace Pellemex.Tests
             Assert.Equal(soon, PlannerWith(Planner.RepeatMode.One, soon).GetNextDate());
             Assert.Equal(Planner.NullDate, PlannerWith(Planner.RepeatMode.One, DateTime.Now.AddDays(-1)).GetNextDate());
             Assert.Equal(Planner.NullDate, new Planner().GetNextDate());
+
+            DateTime nextNewYear = new DateTime(DateTime.Now.Year + 1, 1, 1);
+            Assert.Equal(nextNewYear, PlannerWith(Planner.RepeatMode.One, nextNewYear).GetNextDate());
+            Assert.Equal(Planner.NullDate, PlannerWith(Planner.RepeatMode.One, nextNewYear.AddYears(-1).AddMinutes(-1)).GetNextDate());
         }
 
         [Fact]
@@ -35,6 +40,7 @@ namespace Pellemex.Tests
 
             string tomorrow = ((int)today.AddDays(1).DayOfWeek).ToString();
             Assert.Equal(today.AddDays(1), PlannerWith(Planner.RepeatMode.Weekly, today, tomorrow + " " + day).GetNextDate());
+            Assert.Equal(Planner.NullDate, PlannerWith(Planner.RepeatMode.Weekly, today).GetNextDate());
         }
 
         [Fact]
@@ -46,6 +52,31 @@ namespace Pellemex.Tests
 
             DateTime next = PlannerWith(Planner.RepeatMode.Monthly, today, daysOfMonth: "1 32").GetNextDate();
             Assert.Equal(new DateTime(today.Year, today.Month, 1).AddMonths(1), next);
+            Assert.Equal(Planner.NullDate, PlannerWith(Planner.RepeatMode.Monthly, today).GetNextDate());
+        }
+
+        [Fact]
+        public void Monthly_EachDayComesOnThatDay_AlsoInMonthsThatLackIt()
+        {
+            for (int day = 1; day <= 31; day++)
+            {
+                Planner planner = PlannerWith(Planner.RepeatMode.Monthly, DateTime.Today.AddHours(12), daysOfMonth: day.ToString(), created: DateTime.Now.AddYears(-1));
+                planner.OnTime += () => { };
+                Assert.Equal(day, planner.GetNextDate().Day);
+                Assert.True(planner.CheckMissedEvent());
+                Assert.Equal(day, planner.DateEvent.LastEventDate.Day);
+            }
+        }
+
+        [Fact]
+        public void MinuteGoneByUnseen_TheNextDateMovesOn()
+        {
+            Planner planner = PlannerWith(Planner.RepeatMode.Weekly, DateTime.Today, "0 1 2 3 4 5 6");
+            // The computer slept through the planned minute.
+            FieldInfo nearEventDate = typeof(Planner).GetField("NearEventDate", BindingFlags.NonPublic | BindingFlags.Instance);
+            nearEventDate.SetValue(planner, DateTime.Now.AddMinutes(-5));
+            Assert.False(planner.CheckPlannerState());
+            Assert.Equal(planner.GetNextDate(), nearEventDate.GetValue(planner));
         }
 
         [Fact]
@@ -65,6 +96,7 @@ namespace Pellemex.Tests
             Planner fresh = PlannerWith(Planner.RepeatMode.Weekly, yesterdayNoon, day, created: DateTime.Now);
             fresh.OnTime += () => fired++;
             Assert.False(fresh.CheckMissedEvent());
+            Assert.False(PlannerWith(Planner.RepeatMode.Monthly, yesterdayNoon, created: yesterdayNoon.AddDays(-30)).CheckMissedEvent());
 
             Planner monthly = PlannerWith(Planner.RepeatMode.Monthly, yesterdayNoon, daysOfMonth: yesterdayNoon.Day.ToString(), created: yesterdayNoon.AddDays(-1));
             monthly.OnTime += () => fired++;
