@@ -219,7 +219,7 @@ namespace Pellemex
         /// <summary>
         /// Setting true records the current position as the resting point, starts the shake timer
         /// only when Program.animateWindow is on, and always raises OnAlarm. Setting false stops
-        /// the timer and puts the window back at x0,y0.
+        /// the timer and puts a shaken window back at x0,y0.
         /// </summary>
         public bool Alarm
         {
@@ -248,12 +248,15 @@ namespace Pellemex
                 }
                 else
                 {
+                    // A shaken note is put back at the position saved when the alarm started.
+                    // Without it the note would stay offset by 3 pixels from the last shake tick;
+                    // a note that did not shake stays where it is, also when it was moved.
+                    if (NoteNotefyTimer.Enabled)
+                    {
+                        this.Left = x0;
+                        this.Top = y0;
+                    }
                     NoteNotefyTimer.Enabled = false;
-                    // This restores the position saved when the alarm started, or the position
-                    // recorded in Note_Load. Without it the note would stay offset by 3 pixels
-                    // from the last shake tick.
-                    this.Left = x0;
-                    this.Top = y0;
                 }
             }
         }
@@ -378,8 +381,8 @@ namespace Pellemex
 
             this.NoteRichTextBox.MouseWheel += new MouseEventHandler(NoteRichTextBox_MouseWeel);
 
-            // This runs before the position is set below, so x0 and y0 are still 0 here and the
-            // window is moved to 0,0. Note_Load later records the real resting point.
+            // This runs before the position is set below; the shake timer is off, so the window
+            // is not moved. Note_Load later records the real resting point.
             Alarm = false;
 
             // Уведомление о наступлении событий
@@ -437,8 +440,7 @@ namespace Pellemex
 
             ShowNextPlannerDate();
 
-             // This records the resting position after layout so that clearing an alarm that never
-             // fired puts the note back where it was loaded.
+             // This records the resting position after layout.
              x0 = this.Left;
              y0 = this.Top;
 

@@ -63,9 +63,10 @@ namespace Pellemex
 		/// Останавливает работу сингнализатора и закрывает стикер
 		/// </summary>
 		public void NoteAlarmStop() {
-			// Uses the id stored by the last alarm; if that note is no longer in the list the
-			// lookup returns null.
+			// Uses the id stored by the last alarm; a note closed or binned since then is no longer
+			// in the list, and there is no alarm left to stop.
 			Note note = GetNoteByID(NoteListName.Real, alarmID);
+			if (note == null) return;
 			note.Alarm = false;
 			note.Activate();
 			note.Visible = true;
@@ -400,6 +401,8 @@ namespace Pellemex
 			if (Program.playSound == true)
 				{
 				string sourceSoundFile = Program.alarmSouunFolder + "\\" + Program.alarmSoundFile;
+				// A sound still playing from an earlier alarm is stopped before it is replaced.
+				Note_OffAlarm(id);
 				soundPlayer = new SoundPlayer(sourceSoundFile);
 				soundPlayer.Play();
 				}

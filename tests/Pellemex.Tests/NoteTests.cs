@@ -191,10 +191,29 @@ namespace Pellemex.Tests
                 Assert.Equal(new Point(800, 600), note.Location);
             });
 
+            Action balloonClick = () => typeof(Program).GetMethod("BalloonTip_Clicked", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null, EventArgs.Empty });
             session.Ui(() => note.Alarm = true);
-            session.Ui(() => typeof(Program).GetMethod("BalloonTip_Clicked", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null, EventArgs.Empty }));
+            session.Ui(balloonClick);
             Assert.False(session.Ui(() => note.Alarm));
+
+            // Without the shaking, a note moved during its alarm stays where it is.
+            Program.animateWindow = false;
+            session.Ui(() => { note.Alarm = true; note.Location = new Point(700, 500); });
+            session.Ui(() => ProgramSession.Raise(ProgramSession.Find<RichTextBox>(note, "NoteRichTextBox"), "OnClick"));
+            Assert.Equal(new Point(700, 500), session.Ui(() => note.Location));
+
+            // A note deleted after its alarm leaves the balloon nothing to stop.
+            session.Ui(() => note.Alarm = true);
+            session.Post(() =>
+            {
+                note.shiftKey = true;
+                ProgramSession.Find<Button>(note, "NoteCloseButton").PerformClick();
+            });
+            session.Answer(DialogResult.Yes);
+            ProgramSession.WaitFor(() => !session.NoteList(Notes.NoteListName.Real).Contains(note));
+            session.Ui(balloonClick);
             Program.MissedEvent = Program.playSound = false;
+            Program.animateWindow = true;
         }
     }
 
