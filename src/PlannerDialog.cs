@@ -284,10 +284,11 @@ namespace Pellemex
 		{
 			string days = "";
 			// Every click rebuilds DaysOfMonth from the full current selection. The days appear in
-			// the order of SelectedCells, not sorted.
+			// the order of SelectedCells, not sorted; the empty cells after 31 add nothing.
 			for ( int i = 0; i < PlannerDataGrid.SelectedCells.Count; i++ )
 			{
-				days += PlannerDataGrid.SelectedCells[i].Value + " ";
+				if ( PlannerDataGrid.SelectedCells[i].Value != null )
+					days += PlannerDataGrid.SelectedCells[i].Value + " ";
 			}
 			_DateEvent.DaysOfMonth = days.Trim();
 		}
