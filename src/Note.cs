@@ -113,10 +113,7 @@ namespace Pellemex
                     fixButtonImgOpen = Properties.Resources.img_fix_open_white;
                 }
                 
-                // A value of exactly 110 matches neither branch, so the header text color and the
-                // icon set keep whatever the previous color left, or their defaults on first use.
-                // For example, a header of (110,110,110) changes no icons.
-                if (a > 110)
+                if (a >= 110)
                 {
                     this.headerTextColor = Color.Black;
                     NoteBellImg.Image = Properties.Resources.img_bell;
@@ -683,12 +680,14 @@ namespace Pellemex
             Font font = new Font("Arial", 8, FontStyle.Regular);
 
             // The header is drawn straight onto the panel's surface on each Paint event rather
-            // than with e.Graphics. The font and text brush created above are not disposed here.
+            // than with e.Graphics.
             Graphics graph = NotePanel.CreateGraphics();
             graph.FillRectangle(hBrush, 0, 0, this.Right, 30);
             graph.DrawString(this.NoteHeadText, font, textBrush, new PointF(27, 7));
             
             hBrush.Dispose();
+            textBrush.Dispose();
+            font.Dispose();
             graph.Dispose();
         }
 

@@ -225,6 +225,7 @@ namespace Pellemex
 			// cleared, so it stays empty in memory between uses.
 			Program.LoadNoteList(NoteListName.Recycle);
 			recycleDialog.ShowDialog();
+			recycleDialog.Dispose();
 			Program.SaveRecycleList();
 			RecycleErase();
 			return DialogResult.OK;

@@ -113,6 +113,8 @@ namespace Pellemex
                 Pen pen = new Pen(Color.DarkGray, 1f);
                 e.Graphics.FillRectangle(brush, rectangle);
                 e.Graphics.DrawRectangle(pen, rectangle);
+                brush.Dispose();
+                pen.Dispose();
             }
             else
             {

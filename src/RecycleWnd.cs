@@ -88,6 +88,8 @@ namespace Pellemex
                 var n1Pen = new Pen(Color.DarkGray, 1);
                 e.Graphics.FillRectangle(brush, rect);
                 e.Graphics.DrawRectangle(n1Pen, rect);
+                brush.Dispose();
+                n1Pen.Dispose();
             }
             else
             {

@@ -59,6 +59,7 @@ namespace Pellemex
                     this.lastVersion = this.lastVersion + ((char)iRead);
                     iRead = s.ReadByte();
                 }
+                res.Close();
             }
             catch
             {
