@@ -34,7 +34,7 @@ namespace Pellemex
         /// <summary>
         /// Reads the copy's GUID; false when the file is missing or holds no GUID.
         /// </summary>
-        public bool LoadGuidFroFile(string fileName)
+        public bool LoadGuidFromFile(string fileName)
         {
             Guid fileGuid;
             if (!File.Exists(fileName) || !Guid.TryParse(File.ReadAllText(fileName).Trim(), out fileGuid))

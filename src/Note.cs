@@ -34,7 +34,7 @@ namespace Pellemex
 
         private Image fixButtonImgLock;
         private Image fixButtonImgOpen;
-       public bool welcomNote;
+       public bool welcomeNote;
         public int skinID;
 
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SendMessage")]
@@ -398,7 +398,7 @@ namespace Pellemex
         private void Note_Load(object sender, EventArgs e)
         {
             //Если это приветственная заметка
-            if (welcomNote)
+            if (welcomeNote)
             {
                 NoteNewButton.Visible = false;
                 NoteFixButton.Visible = false;
@@ -824,7 +824,7 @@ namespace Pellemex
         {
             // The welcome note closes directly, without confirmation and without raising
             // OnCloseButtonClick.
-            if (welcomNote)
+            if (welcomeNote)
             {
                 this.Close();
                 return;

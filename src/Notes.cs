@@ -45,17 +45,17 @@ namespace Pellemex
 			Note newNote = new Note();
 			// The id is taken before the note is added, so it cannot clash with any note already
 			// in the visible list.
-			int frreID = GetFreeID(NoteListName.Real);
-			newNote.id = frreID;
+			int freeID = GetFreeID(NoteListName.Real);
+			newNote.id = freeID;
 			newNote.ShowScrollBar = ShowScrollBar;
 			AddNoteToList(NoteListName.Real, newNote);
-			ShowNote(frreID);
+			ShowNote(freeID);
 			}
 
-		public void ShowWelcomNote() { 
+		public void ShowWelcomeNote() { 
 			Note newNote = new Note() {
 				NoteText = "Спасибо за использование программы Pellemex. Надеюсь, она Вам понравится и станет полезной. С замечаниями и предложениями о работе можно обращаться на почту: review@stickers.example. Последнюю версию Вы всегда можете скачать с www.stickers.example \nДанная копия является бесплатной, но я с благодарностью приму любое денежное вознаграждение за проделанный труд :)  \nYandex-кошелек: 410000000000000 \nQiwi : 9000000000",
-				welcomNote = true, Width = 576, Height = 245 };
+				welcomeNote = true, Width = 576, Height = 245 };
 			newNote.ShowDialog();
 			}
 
@@ -134,7 +134,7 @@ namespace Pellemex
 		/// <returns>Первый стикер</returns>
 		public Note GetFirstNote(NoteListName listName)
 			{
-			// Resets the shared cursor that GetNexNote continues from; both lists share one
+			// Resets the shared cursor that GetNextNote continues from; both lists share one
 			// cursor, so walking them interleaved mixes positions.
 			listIndex = 0;
 			Note note;
@@ -154,7 +154,7 @@ namespace Pellemex
 					}
 				note = NoteList[listIndex];
 				}
-			// The cursor points past the returned note, so the next call to GetNexNote yields the
+			// The cursor points past the returned note, so the next call to GetNextNote yields the
 			// second item.
 			listIndex++;
 			return note;
@@ -165,7 +165,7 @@ namespace Pellemex
 		/// </summary>
 		/// <param name="listName">Тип списка стикеров</param>
 		/// <returns>Следующий стикер</returns>
-		public Note GetNexNote(NoteListName listName)
+		public Note GetNextNote(NoteListName listName)
 			{
 			Note note = null;
 			if (listName == NoteListName.Recycle)
@@ -282,14 +282,14 @@ namespace Pellemex
 		private void Note_OnNew(Note templateNote)
 			{
 			Note newNote = new Note();
-			int frreID = GetFreeID(NoteListName.Real);
+			int freeID = GetFreeID(NoteListName.Real);
 
 			newNote.NoteColor = templateNote.NoteColor;
 			newNote.NoteTextColor = templateNote.NoteTextColor;
 			newNote.NoteSize = templateNote.NoteSize;
 			newNote.NoteFont = templateNote.NoteFont;
 			newNote.ShowScrollBar = templateNote.ShowScrollBar;
-			newNote.id = frreID;
+			newNote.id = freeID;
 			// Tries above, right, below and left of the template in that order and uses the first
 			// side with room for the note plus a 10-pixel gap on each side; e.g. a 200-high note
 			// fits above only when the template's top is at least 220.
@@ -343,7 +343,7 @@ namespace Pellemex
 				newNote.Location = new Point(noteLocationX, noteLocationY);
 				AddNoteToList(NoteListName.Real, newNote);
 				}
-			ShowNote(frreID);
+			ShowNote(freeID);
 			}
 
 		/// <summary>
@@ -393,15 +393,15 @@ namespace Pellemex
 			// fired.
 			alarmID = id;
 			// Показываем выплывающее окошко с текстом напоминания
-			if (Program.showBaloon == true)
+			if (Program.showBalloon == true)
 				{
 				Note note = GetNoteByID(NoteListName.Real, id);
-				Program.ShowBallonMsg(note.NoteText, ActionClick.StopAlarm);
+				Program.ShowBalloonMsg(note.NoteText, ActionClick.StopAlarm);
 				}
 			// Проигрываем звуковое сообщение, если пользователь настроил такие сообщения
 			if (Program.playSound == true)
 				{
-				string sourceSoundFile = Program.alarmSouunFolder + "\\" + Program.alarmSoundFile;
+				string sourceSoundFile = Program.alarmSoundFolder + "\\" + Program.alarmSoundFile;
 				// A sound still playing from an earlier alarm is stopped before it is replaced.
 				Note_OffAlarm(id);
 				soundPlayer = new SoundPlayer(sourceSoundFile);

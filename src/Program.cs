@@ -39,7 +39,7 @@ namespace Pellemex
 
         //alarmer sond file
         public static string alarmSoundFile = "alarm.wav";
-        public static string alarmSouunFolder = profileFolder+"\\sound";
+        public static string alarmSoundFolder = profileFolder+"\\sound";
 
         private static string xmlNoteFile = profileFolder + "\\notes.xml";
         public static string xmlRecycleFile = profileFolder + "\\recycle.xml";
@@ -47,7 +47,7 @@ namespace Pellemex
         /// <summary>
         /// Show baloon message or not
         /// </summary>
-        public static bool showBaloon = false;
+        public static bool showBalloon = false;
         public static bool animateWindow = true;
         public static bool playSound = false;
         public static bool showNotes = true;
@@ -105,7 +105,7 @@ namespace Pellemex
             if (!Directory.Exists(profileFolder))
             {
                 System.IO.Directory.CreateDirectory(profileFolder);
-                System.IO.Directory.CreateDirectory(alarmSouunFolder);
+                System.IO.Directory.CreateDirectory(alarmSoundFolder);
 
                 CopySoundFiles();
 
@@ -114,7 +114,7 @@ namespace Pellemex
                 lang = Thread.CurrentThread.CurrentCulture.ToString();
                 firstStart = false;
 
-                NoteBox.ShowWelcomNote();
+                NoteBox.ShowWelcomeNote();
                 NoteBox.CreateNewNote();
             }
             else if (LoadSettings())
@@ -136,7 +136,7 @@ namespace Pellemex
                     while (lastNote != null)
                     {
                         NoteBox.ShowNote(lastNote.id);
-                        lastNote = NoteBox.GetNexNote(Notes.NoteListName.Real);
+                        lastNote = NoteBox.GetNextNote(Notes.NoteListName.Real);
                     }
                 }
             }
@@ -172,7 +172,7 @@ namespace Pellemex
             // The About item is added without an image, so its handler is attached afterwards by
             // index. It must stay at position 3.
             ContextMenu.Items[3].Click += new System.EventHandler(TrayMenuClick_About);
-            ContextMenu.Items.Add(GetStringFromResource("TMItemExit"), Properties.Resources.img_close, TrayMenuClick_EXit);
+            ContextMenu.Items.Add(GetStringFromResource("TMItemExit"), Properties.Resources.img_close, TrayMenuClick_Exit);
             
             TrayIcon.Icon = Properties.Resources.img_tray;
             TrayIcon.Text = "Pellemex";
@@ -198,7 +198,7 @@ namespace Pellemex
                 RegApp = new CopyInfo(@"http://www.notes.example/pellemex/copyadd.php", "&ver=" + programVersion);
                 // Periodic registration runs only when update checks are enabled, the status is
                 // not yet set and the guid file loads.
-                if(RegApp.LoadGuidFroFile(appFolder + "\\guid.info"))
+                if(RegApp.LoadGuidFromFile(appFolder + "\\guid.info"))
                     RegApp.StartPeriodicRegCopy();
             }
             
@@ -219,7 +219,7 @@ namespace Pellemex
             //sound file
             DirectoryInfo sourceFiles = new DirectoryInfo(appFolder + "\\sound");
 
-            DirectoryInfo destinationFolder = new DirectoryInfo(alarmSouunFolder);
+            DirectoryInfo destinationFolder = new DirectoryInfo(alarmSoundFolder);
             //copy
             foreach (FileInfo file in sourceFiles.GetFiles())
             {
@@ -268,7 +268,7 @@ namespace Pellemex
                                     animateWindow = Convert.ToBoolean(child.InnerText);
                                     break;
                                 case "show_baloon":
-                                    showBaloon = Convert.ToBoolean(child.InnerText);
+                                    showBalloon = Convert.ToBoolean(child.InnerText);
                                     break;
                                 case "play_sound":
                                     playSound = Convert.ToBoolean(child.InnerText);
@@ -369,7 +369,7 @@ namespace Pellemex
             
             XmlTW.WriteElementString("hide_notes", (!showNotes).ToString());
             XmlTW.WriteElementString("animate_windows", animateWindow.ToString());
-            XmlTW.WriteElementString("show_baloon", showBaloon.ToString());
+            XmlTW.WriteElementString("show_baloon", showBalloon.ToString());
             XmlTW.WriteElementString("play_sound", playSound.ToString());
             XmlTW.WriteElementString("check_missed_event", MissedEvent.ToString());
             XmlTW.WriteElementString("stick_to_edge", stickToEdge.ToString());
@@ -413,7 +413,7 @@ namespace Pellemex
             
             HotKeyUnRegistration();
             
-            // TrayMenuClick_EXit calls Application.Exit again after this. The repeated call only
+            // TrayMenuClick_Exit calls Application.Exit again after this. The repeated call only
             // asks the message loop to end again.
             Application.Exit();
         }
@@ -624,7 +624,7 @@ namespace Pellemex
 
                 XmlTW.WriteEndElement();
 
-                tmpNote = NoteBox.GetNexNote(listName);
+                tmpNote = NoteBox.GetNextNote(listName);
             }
         }
 
@@ -676,7 +676,7 @@ namespace Pellemex
             }
         }
 
-        private static void TrayMenuClick_EXit(object sender, EventArgs e)
+        private static void TrayMenuClick_Exit(object sender, EventArgs e)
         {
             ClosePelleMex();
             Application.Exit();
@@ -685,9 +685,9 @@ namespace Pellemex
         //property
         private static void TrayMenuClick_Property(object sender, EventArgs e)
         {
-            SettingsDialog setingsDialog = new SettingsDialog();
+            SettingsDialog settingsDialog = new SettingsDialog();
 
-            setingsDialog.ShowDialog();
+            settingsDialog.ShowDialog();
         }
 
         //recycle bin
@@ -833,14 +833,14 @@ namespace Pellemex
             if (updateResult == WebCheck.UpdateResult.UPDATE_NEW)
             {
                 string msg = GetStringFromResource("MsgUpdate1") + " (" + lastVer + ") " + GetStringFromResource("MsgUpdate2");
-                uiContext.Post(delegate { ShowBallonMsg(msg, ActionClick.OpenUrl); }, null);
+                uiContext.Post(delegate { ShowBalloonMsg(msg, ActionClick.OpenUrl); }, null);
             }
         }
         #endregion
 
         #region ShowBalloonTip
         //работа с иконкой в трее
-        public static void ShowBallonMsg(string msg, ActionClick actionOnClick)
+        public static void ShowBalloonMsg(string msg, ActionClick actionOnClick)
         {
             // The balloon click handler reads this field. A newer balloon replaces the action of
             // one still on screen.

@@ -15,7 +15,7 @@ namespace Pellemex
 		private void PropertyWnd_Load(object sender, EventArgs e)
 		{
 			SoundCheckBox.Checked = Program.playSound;
-			BaloonCheckBox.Checked = Program.showBaloon;
+			BaloonCheckBox.Checked = Program.showBalloon;
 			ShakeCheckBox.Checked = Program.animateWindow;
             AutoRunCheckBox.Checked = Program.AutoRun;
             MissedEventCheckBox.Checked = Program.MissedEvent;
@@ -80,7 +80,7 @@ namespace Pellemex
 
 		private void BaloonCheckBox_Click(object sender, System.EventArgs e)
 		{
-			Program.showBaloon = BaloonCheckBox.Checked;
+			Program.showBalloon = BaloonCheckBox.Checked;
 		}
 
         private void SoundCheckBox_Click(object sender, System.EventArgs e)
@@ -114,7 +114,7 @@ namespace Pellemex
 		private void PlayButton_Click(object sender, EventArgs e)
 		{
 			// Sounds are looked up by file name inside the alarm sound folder.
-			string path = Program.alarmSouunFolder + "\\" + SoundFileСomboBox.SelectedItem.ToString();
+			string path = Program.alarmSoundFolder + "\\" + SoundFileСomboBox.SelectedItem.ToString();
 			var sound = new System.Media.SoundPlayer(path);
 			sound.Play();
 			sound.Dispose();
@@ -125,7 +125,7 @@ namespace Pellemex
 			if (OpenSoundFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				string fileName = OpenSoundFileDialog.SafeFileName;
-				string filePath = Program.alarmSouunFolder + "\\" + fileName;
+				string filePath = Program.alarmSoundFolder + "\\" + fileName;
 				int index = 1;
 				string s;
 				// Existing names get a numbered suffix. If "ring.wav" exists, the copy becomes
@@ -163,7 +163,7 @@ namespace Pellemex
 
 		private void InitComboBox()
 		{
-			var dirInfo = new DirectoryInfo(Program.alarmSouunFolder);
+			var dirInfo = new DirectoryInfo(Program.alarmSoundFolder);
 			int index = 0;
 			int count = 0;
 			// Clearing and setting SelectedIndex fire SoundFileСomboBox_Selected, which writes the

@@ -88,7 +88,7 @@ namespace Pellemex
                 this.subItemColors.Add(note.BackColor);
                 this.noteID.Add(note.id);
                 this.RecycleViewList.Items.Add(item1);
-                note = Program.NoteBox.GetNexNote(Notes.NoteListName.Recycle);
+                note = Program.NoteBox.GetNextNote(Notes.NoteListName.Recycle);
                 ++num1;
             }
         }

@@ -44,7 +44,7 @@ namespace Pellemex
         private void PropertyWnd_Load( object sender, EventArgs e ) 
 		{
             SoundCheckBox.Checked = Program.playSound;
-            BaloonCheckBox.Checked = Program.showBaloon;
+            BaloonCheckBox.Checked = Program.showBalloon;
             ShakeCheckBox.Checked = Program.animateWindow;
             AutoRunCheckBox.Checked = Program.AutoRun;
             MissedEventCheckBox.Checked = Program.MissedEvent;
@@ -112,7 +112,7 @@ namespace Pellemex
 
         private void BaloonCheckBox_Click( object sender, EventArgs e)
 		{
-            Program.showBaloon = BaloonCheckBox.Checked;
+            Program.showBalloon = BaloonCheckBox.Checked;
 		}
 
 		private void SoundCheckBox_Click( object sender, EventArgs e )
@@ -148,7 +148,7 @@ namespace Pellemex
         {
             // Only a file name is kept, so it is joined onto the alarm sound folder. If nothing is
             // selected, SelectedItem is null and ToString throws.
-            string soundFile = Program.alarmSouunFolder + @"\" + SoundFileСomboBox.SelectedItem.ToString();
+            string soundFile = Program.alarmSoundFolder + @"\" + SoundFileСomboBox.SelectedItem.ToString();
             System.Media.SoundPlayer player = new System.Media.SoundPlayer(soundFile);
             // Play is asynchronous. The player is disposed straight after starting, and the sound
             // is expected to keep playing.
@@ -163,7 +163,7 @@ namespace Pellemex
                 // SafeFileName is the bare name with no directory, so the copy lands directly in
                 // the alarm sound folder.
                 string inFilePath = OpenSoundFileDialog.SafeFileName;
-                string outFilePath = Program.alarmSouunFolder + @"\" + inFilePath;
+                string outFilePath = Program.alarmSoundFolder + @"\" + inFilePath;
                 int i = 1;
 
                 while (System.IO.File.Exists(outFilePath) == true)
@@ -206,7 +206,7 @@ namespace Pellemex
         /// </summary>
         private void InitComboBox()
         {
-            System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(Program.alarmSouunFolder);
+            System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(Program.alarmSoundFolder);
             int index = 0;
             int i = 0;
 

@@ -161,7 +161,7 @@ namespace Pellemex.Tests
         public void MissedEvent_FiresTheAlarmAfterLoad_AClickInTheTextStopsIt()
         {
             Program.MissedEvent = true;
-            Program.showBaloon = true;
+            Program.showBalloon = true;
             Program.animateWindow = true;
             Program.playSound = true;
             DateTime yesterdayNoon = DateTime.Today.AddDays(-1).AddHours(12);

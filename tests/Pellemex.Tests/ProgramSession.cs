@@ -72,7 +72,7 @@ namespace Pellemex.Tests
             return Ui(() =>
             {
                 var notes = new List<Note>();
-                for (Note note = Program.NoteBox.GetFirstNote(list); note != null; note = Program.NoteBox.GetNexNote(list))
+                for (Note note = Program.NoteBox.GetFirstNote(list); note != null; note = Program.NoteBox.GetNextNote(list))
                     notes.Add(note);
                 return notes;
             });

@@ -95,20 +95,20 @@ namespace Pellemex.Tests
             using (var site = new LocalSite("ok"))
             {
                 var copy = new CopyInfo(site.Url + "copyadd.php", "&ver=" + "1.20.12");
-                Assert.True(copy.LoadGuidFroFile(guidFile));
+                Assert.True(copy.LoadGuidFromFile(guidFile));
                 copy.RegTimer_Tick(null, null);
                 Assert.True(copy.lastResult);
                 Assert.Equal(new[] { "?guid=" + guid + "&ver=1.20.12" }, site.Queries);
             }
 
             var offline = new CopyInfo("http://127.0.0.1:9/copyadd.php", "&ver=1.20.12");
-            Assert.True(offline.LoadGuidFroFile(guidFile));
+            Assert.True(offline.LoadGuidFromFile(guidFile));
             offline.RegTimer_Tick(null, null);
             Assert.False(offline.lastResult);
 
             File.WriteAllText(guidFile, "not a guid");
-            Assert.False(offline.LoadGuidFroFile(guidFile));
-            Assert.False(offline.LoadGuidFroFile(guidFile + ".missing"));
+            Assert.False(offline.LoadGuidFromFile(guidFile));
+            Assert.False(offline.LoadGuidFromFile(guidFile + ".missing"));
         }
     }
 }
