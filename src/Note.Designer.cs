@@ -31,7 +31,7 @@ namespace Pellemex
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Note));
             this.ContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.MenuItemCat = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItemCut = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItemCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItemPaste = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
@@ -51,7 +51,7 @@ namespace Pellemex
             this.MenuItemFont = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItemSmallFont = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItemMediumFont = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenuItemLageFont = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItemLargeFont = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItemOtherFont = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItemPlanner = new System.Windows.Forms.ToolStripMenuItem();
             this.NoteColorDialog = new System.Windows.Forms.ColorDialog();
@@ -60,19 +60,19 @@ namespace Pellemex
             this.NoteRichTextBox = new System.Windows.Forms.RichTextBox();
             this.NoteHeadTextLabel = new System.Windows.Forms.Label();
             this.NoteHeadPicture = new System.Windows.Forms.PictureBox();
-            this.NoteConneImg = new System.Windows.Forms.PictureBox();
+            this.NoteConeImg = new System.Windows.Forms.PictureBox();
             this.NoteBellImg = new System.Windows.Forms.PictureBox();
             this.NoteNextDateLabel = new System.Windows.Forms.Label();
             this.NoteFixButton = new System.Windows.Forms.Button();
             this.NoteNewButton = new System.Windows.Forms.Button();
             this.NoteCloseButton = new System.Windows.Forms.Button();
-            this.NoteNotefyTimer = new System.Windows.Forms.Timer(this.components);
+            this.NoteNotifyTimer = new System.Windows.Forms.Timer(this.components);
             this.NoteToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.CheckMissedEventTimer = new System.Windows.Forms.Timer(this.components);
             this.ContextMenu.SuspendLayout();
             this.NotePanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NoteHeadPicture)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.NoteConneImg)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NoteConeImg)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NoteBellImg)).BeginInit();
             this.SuspendLayout();
             // 
@@ -80,7 +80,7 @@ namespace Pellemex
             // 
             resources.ApplyResources(this.ContextMenu, "ContextMenu");
             this.ContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.MenuItemCat,
+            this.MenuItemCut,
             this.MenuItemCopy,
             this.MenuItemPaste,
             this.toolStripMenuItem2,
@@ -91,11 +91,11 @@ namespace Pellemex
             this.ContextMenu.Name = "ContextMenu";
             this.NoteToolTip.SetToolTip(this.ContextMenu, resources.GetString("ContextMenu.ToolTip"));
             // 
-            // MenuItemCat
+            // MenuItemCut
             // 
-            resources.ApplyResources(this.MenuItemCat, "MenuItemCat");
-            this.MenuItemCat.Name = "MenuItemCat";
-            this.MenuItemCat.Click += new System.EventHandler(this.MenuItemCut_Click);
+            resources.ApplyResources(this.MenuItemCut, "MenuItemCut");
+            this.MenuItemCut.Name = "MenuItemCut";
+            this.MenuItemCut.Click += new System.EventHandler(this.MenuItemCut_Click);
             // 
             // MenuItemCopy
             // 
@@ -220,7 +220,7 @@ namespace Pellemex
             this.MenuItemFont.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MenuItemSmallFont,
             this.MenuItemMediumFont,
-            this.MenuItemLageFont,
+            this.MenuItemLargeFont,
             this.MenuItemOtherFont});
             this.MenuItemFont.Image = global::Pellemex.Properties.Resources.img_font_size;
             this.MenuItemFont.Name = "MenuItemFont";
@@ -237,14 +237,14 @@ namespace Pellemex
             resources.ApplyResources(this.MenuItemMediumFont, "MenuItemMediumFont");
             this.MenuItemMediumFont.Image = global::Pellemex.Properties.Resources.img_mediumfont;
             this.MenuItemMediumFont.Name = "MenuItemMediumFont";
-            this.MenuItemMediumFont.Click += new System.EventHandler(this.MenuItemMeduimFont_Click);
+            this.MenuItemMediumFont.Click += new System.EventHandler(this.MenuItemMediumFont_Click);
             // 
-            // MenuItemLageFont
+            // MenuItemLargeFont
             // 
-            resources.ApplyResources(this.MenuItemLageFont, "MenuItemLageFont");
-            this.MenuItemLageFont.Image = global::Pellemex.Properties.Resources.img_lagefont;
-            this.MenuItemLageFont.Name = "MenuItemLageFont";
-            this.MenuItemLageFont.Click += new System.EventHandler(this.MenuItemLageFont_Click);
+            resources.ApplyResources(this.MenuItemLargeFont, "MenuItemLargeFont");
+            this.MenuItemLargeFont.Image = global::Pellemex.Properties.Resources.img_lagefont;
+            this.MenuItemLargeFont.Name = "MenuItemLargeFont";
+            this.MenuItemLargeFont.Click += new System.EventHandler(this.MenuItemLargeFont_Click);
             // 
             // MenuItemOtherFont
             // 
@@ -265,7 +265,7 @@ namespace Pellemex
             this.NotePanel.Controls.Add(this.NoteRichTextBox);
             this.NotePanel.Controls.Add(this.NoteHeadTextLabel);
             this.NotePanel.Controls.Add(this.NoteHeadPicture);
-            this.NotePanel.Controls.Add(this.NoteConneImg);
+            this.NotePanel.Controls.Add(this.NoteConeImg);
             this.NotePanel.Controls.Add(this.NoteBellImg);
             this.NotePanel.Controls.Add(this.NoteNextDateLabel);
             this.NotePanel.Controls.Add(this.NoteFixButton);
@@ -302,13 +302,13 @@ namespace Pellemex
             this.NoteHeadPicture.TabStop = false;
             this.NoteToolTip.SetToolTip(this.NoteHeadPicture, resources.GetString("NoteHeadPicture.ToolTip"));
             // 
-            // NoteConneImg
+            // NoteConeImg
             // 
-            resources.ApplyResources(this.NoteConneImg, "NoteConneImg");
-            this.NoteConneImg.Image = global::Pellemex.Properties.Resources.img_cone;
-            this.NoteConneImg.Name = "NoteConneImg";
-            this.NoteConneImg.TabStop = false;
-            this.NoteToolTip.SetToolTip(this.NoteConneImg, resources.GetString("NoteConneImg.ToolTip"));
+            resources.ApplyResources(this.NoteConeImg, "NoteConeImg");
+            this.NoteConeImg.Image = global::Pellemex.Properties.Resources.img_cone;
+            this.NoteConeImg.Name = "NoteConeImg";
+            this.NoteConeImg.TabStop = false;
+            this.NoteToolTip.SetToolTip(this.NoteConeImg, resources.GetString("NoteConeImg.ToolTip"));
             // 
             // NoteBellImg
             // 
@@ -352,10 +352,10 @@ namespace Pellemex
             this.NoteCloseButton.UseVisualStyleBackColor = true;
             this.NoteCloseButton.Click += new System.EventHandler(this.NoteCloseButton_Click);
             // 
-            // NoteNotefyTimer
+            // NoteNotifyTimer
             // 
-            this.NoteNotefyTimer.Interval = 30;
-            this.NoteNotefyTimer.Tick += new System.EventHandler(this.NoteNotefyTimer_Tick);
+            this.NoteNotifyTimer.Interval = 30;
+            this.NoteNotifyTimer.Tick += new System.EventHandler(this.NoteNotifyTimer_Tick);
             // 
             // CheckMissedEventTimer
             // 
@@ -381,7 +381,7 @@ namespace Pellemex
             this.NotePanel.ResumeLayout(false);
             this.NotePanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NoteHeadPicture)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.NoteConneImg)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NoteConeImg)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.NoteBellImg)).EndInit();
             this.ResumeLayout(false);
 
@@ -401,17 +401,17 @@ namespace Pellemex
         private System.Windows.Forms.ToolStripMenuItem MenuItemYellowFont;
         private System.Windows.Forms.ToolStripMenuItem MenuItemTextColor;
         private System.Windows.Forms.ToolStripMenuItem MenuItemMediumFont;
-        private System.Windows.Forms.ToolStripMenuItem MenuItemLageFont;
+        private System.Windows.Forms.ToolStripMenuItem MenuItemLargeFont;
         private System.Windows.Forms.FontDialog NoteFontDialog;
         private System.Windows.Forms.Panel NotePanel;
         private System.Windows.Forms.Button NoteNewButton;
         private System.Windows.Forms.Button NoteCloseButton;
-        private System.Windows.Forms.ToolStripMenuItem MenuItemCat;
+        private System.Windows.Forms.ToolStripMenuItem MenuItemCut;
         private System.Windows.Forms.ToolStripMenuItem MenuItemCopy;
         private System.Windows.Forms.ToolStripMenuItem MenuItemPaste;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem MenuItemSmallFont;
-        private System.Windows.Forms.Timer NoteNotefyTimer;
+        private System.Windows.Forms.Timer NoteNotifyTimer;
         private System.Windows.Forms.Button NoteFixButton;
         private System.Windows.Forms.ToolStripMenuItem MenuItemNoteColor;
         private System.Windows.Forms.ToolStripMenuItem MenuItemYellow;
@@ -422,7 +422,7 @@ namespace Pellemex
         private System.Windows.Forms.ToolStripMenuItem MenuItemOtherFont;
         private System.Windows.Forms.PictureBox NoteBellImg;
         private System.Windows.Forms.Label NoteNextDateLabel;
-        private System.Windows.Forms.PictureBox NoteConneImg;
+        private System.Windows.Forms.PictureBox NoteConeImg;
         private System.Windows.Forms.PictureBox NoteHeadPicture;
         private System.Windows.Forms.Label NoteHeadTextLabel;
         private System.Windows.Forms.ToolTip NoteToolTip;

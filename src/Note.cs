@@ -46,17 +46,17 @@ namespace Pellemex
         /// </summary>
         private SizeMode GetSizeMode()
         {
-            Point mousePosit = this.PointToClient(Control.MousePosition);
+            Point mousePosition = this.PointToClient(Control.MousePosition);
 
-            if (mousePosit.X > (this.Width - 5))
+            if (mousePosition.X > (this.Width - 5))
             {
                 return SizeMode.Right;
             }
-            else if (mousePosit.Y > (this.Height - 5))
+            else if (mousePosition.Y > (this.Height - 5))
             {
                 return SizeMode.Bottom;
             }
-            else if (mousePosit.Y < 35)
+            else if (mousePosition.Y < 35)
             {
                 return SizeMode.Move;
             }
@@ -76,7 +76,7 @@ namespace Pellemex
 
         private string NoteHeadText
         {
-            get { return FormatingDataTimeString(CreationDate, Program.CreationStringFormat); }
+            get { return FormatDateTimeString(CreationDate, Program.CreationStringFormat); }
         }
 
         public Color NoteColor
@@ -101,9 +101,9 @@ namespace Pellemex
                 this.headerColor = Color.FromArgb(r, g, b);
 
                 //определяем яркость цвета заметки и подбираем цвет заголовка
-                double a = (r + g + b) / 3; //Чем меньше значение тем темнее
+                double brightness = (r + g + b) / 3; //Чем меньше значение тем темнее
 
-                if (a < 110 && a >= 0)
+                if (brightness < 110 && brightness >= 0)
                 {
                     this.headerTextColor = Color.White;
                     NoteBellImg.Image = Properties.Resources.img_bell_white;
@@ -113,7 +113,7 @@ namespace Pellemex
                     fixButtonImgOpen = Properties.Resources.img_fix_open_white;
                 }
                 
-                if (a >= 110)
+                if (brightness >= 110)
                 {
                     this.headerTextColor = Color.Black;
                     NoteBellImg.Image = Properties.Resources.img_bell;
@@ -232,7 +232,7 @@ namespace Pellemex
                         x0 = this.Left;
                         y0 = this.Top;
 
-                        NoteNotefyTimer.Enabled = true;
+                        NoteNotifyTimer.Enabled = true;
                         this.Visible = true;
                         this.Activate();
                     }
@@ -248,12 +248,12 @@ namespace Pellemex
                     // A shaken note is put back at the position saved when the alarm started.
                     // Without it the note would stay offset by 3 pixels from the last shake tick;
                     // a note that did not shake stays where it is, also when it was moved.
-                    if (NoteNotefyTimer.Enabled)
+                    if (NoteNotifyTimer.Enabled)
                     {
                         this.Left = x0;
                         this.Top = y0;
                     }
-                    NoteNotefyTimer.Enabled = false;
+                    NoteNotifyTimer.Enabled = false;
                 }
             }
         }
@@ -277,12 +277,12 @@ namespace Pellemex
             NoteFont = new Font(NoteRichTextBox.Font.Name, 8F, NoteRichTextBox.Font.Style);
         }
 
-        private void MenuItemMeduimFont_Click(object sender, EventArgs e)
+        private void MenuItemMediumFont_Click(object sender, EventArgs e)
         {
             NoteFont = new Font(NoteRichTextBox.Font.Name, 12F, NoteRichTextBox.Font.Style);
         }
 
-        private void MenuItemLageFont_Click(object sender, EventArgs e)
+        private void MenuItemLargeFont_Click(object sender, EventArgs e)
         {
             NoteFont = new Font(NoteRichTextBox.Font.Name, 16F, NoteRichTextBox.Font.Style);
         }
@@ -376,7 +376,7 @@ namespace Pellemex
             Program.SetLanguage();
             InitializeComponent();
 
-            this.NoteRichTextBox.MouseWheel += new MouseEventHandler(NoteRichTextBox_MouseWeel);
+            this.NoteRichTextBox.MouseWheel += new MouseEventHandler(NoteRichTextBox_MouseWheel);
 
             // This runs before the position is set below; the shake timer is off, so the window
             // is not moved. Note_Load later records the real resting point.
@@ -432,8 +432,8 @@ namespace Pellemex
             this.NoteBellImg.Top = this.Height - 21;
             this.NoteNextDateLabel.Top = this.Height - 18;
 
-            this.NoteConneImg.Left = this.Width - 18;
-            this.NoteConneImg.Top = this.Height - 18;
+            this.NoteConeImg.Left = this.Width - 18;
+            this.NoteConeImg.Top = this.Height - 18;
 
             ShowNextPlannerDate();
 
@@ -464,8 +464,8 @@ namespace Pellemex
             NoteBellImg.Top = this.Height - 21;
             NoteNextDateLabel.Top = this.Height - 18;
 
-            NoteConneImg.Left = this.Width - 18;
-            NoteConneImg.Top = this.Height - 18;
+            NoteConeImg.Left = this.Width - 18;
+            NoteConeImg.Top = this.Height - 18;
         }
         
         
@@ -594,12 +594,12 @@ namespace Pellemex
         /// The sign flips on every tick, so with a 30 ms interval the window alternates between
         /// x0+3,y0+3 and x0-3,y0-3, a diagonal shake around the resting point.
         /// </summary>
-        int d0 = 3;
-        private void NoteNotefyTimer_Tick(object sender, EventArgs e)
+        int shakeOffset = 3;
+        private void NoteNotifyTimer_Tick(object sender, EventArgs e)
         {
-            d0 = -1 * d0;
-            this.Left = x0 + d0;
-            this.Top = y0 + d0;           
+            shakeOffset = -1 * shakeOffset;
+            this.Left = x0 + shakeOffset;
+            this.Top = y0 + shakeOffset;           
         }
 
         private void CheckMissedEventTimer_Tick(object sender, EventArgs e)
@@ -631,12 +631,12 @@ namespace Pellemex
              
         }
 
-        private void NoteRichTextBox_MouseWeel(object sender, MouseEventArgs e)
+        private void NoteRichTextBox_MouseWheel(object sender, MouseEventArgs e)
         {
            // Each wheel notch is turned into a one-line WM_VSCROLL, so scrolling moves a single
            // line no matter how large the wheel delta is.
-           if (e.Delta<0) SendMessage (NoteRichTextBox.Handle, (uint)WM_VSCROLL,(IntPtr) SB_LINEDOWN, IntPtr.Zero);
-           else SendMessage(NoteRichTextBox.Handle, (uint)WM_VSCROLL, (IntPtr)SB_LINEUP, IntPtr.Zero);
+           if (e.Delta<0) SendMessage (NoteRichTextBox.Handle, WM_VSCROLL,(IntPtr) SB_LINEDOWN, IntPtr.Zero);
+           else SendMessage(NoteRichTextBox.Handle, WM_VSCROLL, (IntPtr)SB_LINEUP, IntPtr.Zero);
         }
 
         private uint WM_VSCROLL = 0x0115;
@@ -708,7 +708,7 @@ namespace Pellemex
             {
                 NoteBellImg.Visible = true;
                 NoteNextDateLabel.Visible = true;
-                NoteNextDateLabel.Text = FormatingDataTimeString(nextDate, Program.AlarmStringFormat);
+                NoteNextDateLabel.Text = FormatDateTimeString(nextDate, Program.AlarmStringFormat);
             }
         }
 
@@ -718,7 +718,7 @@ namespace Pellemex
         /// <param name="dt">Формат отоброжаемой дату</param>
         /// <param name="dateStyle">Стиль отоброжаемой даты</param>
         /// <returns>Строковое представление даты и времени согластно выбраному стилю</returns>
-        private string FormatingDataTimeString(DateTime dt, DateStringStyle dateStyle)
+        private string FormatDateTimeString(DateTime dt, DateStringStyle dateStyle)
         {
             string result = string.Empty;
 
@@ -740,7 +740,7 @@ namespace Pellemex
                         // The day and month are padded to two digits by hand, but the hour in the
                         // timed styles is not padded. For example, 5 May 1931 at 7:05 gives
                         // "05.05.1931 (7:05)".
-                        result = (dt.Month <= 9) ? result += ".0" + dt.Month : result += "." + dt.Month;
+                        result += (dt.Month <= 9) ? ".0" + dt.Month : "." + dt.Month;
                         result += "." + dt.Year;
 
                         break;
@@ -755,7 +755,7 @@ namespace Pellemex
 
                     case DateStringStyle.variant4: // varian4 (12.05.1931 (23:00))
                         result = (dt.Day <= 9) ? "0" + dt.Day : "" + dt.Day;
-                        result = (dt.Month <= 9) ? result += ".0" + dt.Month : result += "." + dt.Month;
+                        result += (dt.Month <= 9) ? ".0" + dt.Month : "." + dt.Month;
                         result = result + "." + dt.Year + " (";
                         result = result + dt.Hour;
                         if (dt.Minute <= 9)  result = result + ":0" + dt.Minute;
@@ -775,7 +775,7 @@ namespace Pellemex
 
                     case DateStringStyle.variant2:
                         result = (dt.Day <= 9) ? "0" + dt.Day : "" + dt.Day;
-                        result = (dt.Month <= 9) ? result += ".0" + dt.Month : result += "." + dt.Month;
+                        result += (dt.Month <= 9) ? ".0" + dt.Month : "." + dt.Month;
                         result += "." + dt.Year;
                         break;
 
@@ -789,7 +789,7 @@ namespace Pellemex
 
                     case DateStringStyle.variant4:
                         result = (dt.Day <= 9) ? "0" + dt.Day : "" + dt.Day;
-                        result = (dt.Month <= 9) ? result += ".0" + dt.Month : result += "." + dt.Month;
+                        result += (dt.Month <= 9) ? ".0" + dt.Month : "." + dt.Month;
                         result = result + "." + dt.Year + " (";
                         result = result + dt.Hour;
                         if (dt.Minute <= 9) result = result + ":0" + dt.Minute;
@@ -801,7 +801,7 @@ namespace Pellemex
             return result;
         }
 
-        public delegate void NewNoteClick( Note originallNote);//делегат для создания новой заметки
+        public delegate void NewNoteClick( Note originalNote);//делегат для создания новой заметки
         /// <summary>
         /// Создание новой заметки
         /// </summary>

@@ -120,7 +120,7 @@ namespace Pellemex.Tests
 
                 Item(menu, "MenuItemFontColor", "MenuItemRedFont").PerformClick();
                 Assert.Equal(Color.Red, note.NoteTextColor);
-                Item(menu, "MenuItemFont", "MenuItemLageFont").PerformClick();
+                Item(menu, "MenuItemFont", "MenuItemLargeFont").PerformClick();
                 Assert.Equal(16F, note.NoteFont.Size);
             });
         }
