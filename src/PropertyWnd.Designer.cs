@@ -33,10 +33,10 @@ namespace Pellemex {
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.PlayButton = new System.Windows.Forms.Button();
             this.SelectFileButton = new System.Windows.Forms.Button();
-            this.SoundFileСomboBox = new System.Windows.Forms.ComboBox();
+            this.SoundFileComboBox = new System.Windows.Forms.ComboBox();
             this.SoundCheckBox = new System.Windows.Forms.CheckBox();
             this.MissedEventCheckBox = new System.Windows.Forms.CheckBox();
-            this.BaloonCheckBox = new System.Windows.Forms.CheckBox();
+            this.BalloonCheckBox = new System.Windows.Forms.CheckBox();
             this.ShakeCheckBox = new System.Windows.Forms.CheckBox();
             this.AutoRunCheckBox = new System.Windows.Forms.CheckBox();
             this.stickCheckBox = new System.Windows.Forms.CheckBox();
@@ -47,7 +47,7 @@ namespace Pellemex {
             this.ModKeyComboBox = new System.Windows.Forms.ComboBox();
             this.ActionComboBox = new System.Windows.Forms.ComboBox();
             this.HotKeyCheckBox = new System.Windows.Forms.CheckBox();
-            this.ScrolCheckBox = new System.Windows.Forms.CheckBox();
+            this.ScrollCheckBox = new System.Windows.Forms.CheckBox();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
@@ -66,10 +66,10 @@ namespace Pellemex {
             // 
             this.groupBox1.Controls.Add(this.PlayButton);
             this.groupBox1.Controls.Add(this.SelectFileButton);
-            this.groupBox1.Controls.Add(this.SoundFileСomboBox);
+            this.groupBox1.Controls.Add(this.SoundFileComboBox);
             this.groupBox1.Controls.Add(this.SoundCheckBox);
             this.groupBox1.Controls.Add(this.MissedEventCheckBox);
-            this.groupBox1.Controls.Add(this.BaloonCheckBox);
+            this.groupBox1.Controls.Add(this.BalloonCheckBox);
             this.groupBox1.Controls.Add(this.ShakeCheckBox);
             this.groupBox1.Location = new System.Drawing.Point(12, 12);
             this.groupBox1.Name = "groupBox1";
@@ -98,14 +98,14 @@ namespace Pellemex {
             this.SelectFileButton.UseVisualStyleBackColor = true;
             this.SelectFileButton.Click += new System.EventHandler(this.SelectFileButton_Click);
             // 
-            // SoundFileСomboBox
+            // SoundFileComboBox
             // 
-            this.SoundFileСomboBox.FormattingEnabled = true;
-            this.SoundFileСomboBox.Location = new System.Drawing.Point(62, 140);
-            this.SoundFileСomboBox.Name = "SoundFileСomboBox";
-            this.SoundFileСomboBox.Size = new System.Drawing.Size(121, 21);
-            this.SoundFileСomboBox.TabIndex = 4;
-            this.SoundFileСomboBox.SelectedIndexChanged += new System.EventHandler(this.SoundFileСomboBox_Selected);
+            this.SoundFileComboBox.FormattingEnabled = true;
+            this.SoundFileComboBox.Location = new System.Drawing.Point(62, 140);
+            this.SoundFileComboBox.Name = "SoundFileComboBox";
+            this.SoundFileComboBox.Size = new System.Drawing.Size(121, 21);
+            this.SoundFileComboBox.TabIndex = 4;
+            this.SoundFileComboBox.SelectedIndexChanged += new System.EventHandler(this.SoundFileComboBox_Selected);
             // 
             // SoundCheckBox
             // 
@@ -129,16 +129,16 @@ namespace Pellemex {
             this.MissedEventCheckBox.UseVisualStyleBackColor = true;
             this.MissedEventCheckBox.Click += new System.EventHandler(this.MissedEventCheckBox_Click);
             // 
-            // BaloonCheckBox
+            // BalloonCheckBox
             // 
-            this.BaloonCheckBox.AutoSize = true;
-            this.BaloonCheckBox.Location = new System.Drawing.Point(6, 95);
-            this.BaloonCheckBox.Name = "BaloonCheckBox";
-            this.BaloonCheckBox.Size = new System.Drawing.Size(119, 17);
-            this.BaloonCheckBox.TabIndex = 1;
-            this.BaloonCheckBox.Text = "Сообщение в трэе";
-            this.BaloonCheckBox.UseVisualStyleBackColor = true;
-            this.BaloonCheckBox.Click += new System.EventHandler(this.BaloonCheckBox_Click);
+            this.BalloonCheckBox.AutoSize = true;
+            this.BalloonCheckBox.Location = new System.Drawing.Point(6, 95);
+            this.BalloonCheckBox.Name = "BalloonCheckBox";
+            this.BalloonCheckBox.Size = new System.Drawing.Size(119, 17);
+            this.BalloonCheckBox.TabIndex = 1;
+            this.BalloonCheckBox.Text = "Сообщение в трэе";
+            this.BalloonCheckBox.UseVisualStyleBackColor = true;
+            this.BalloonCheckBox.Click += new System.EventHandler(this.BalloonCheckBox_Click);
             // 
             // ShakeCheckBox
             // 
@@ -280,23 +280,23 @@ namespace Pellemex {
             this.HotKeyCheckBox.UseVisualStyleBackColor = true;
             this.HotKeyCheckBox.Click += new System.EventHandler(this.HotKeyCheckBox_Click);
             // 
-            // ScrolCheckBox
+            // ScrollCheckBox
             // 
-            this.ScrolCheckBox.AutoSize = true;
-            this.ScrolCheckBox.Location = new System.Drawing.Point(493, 118);
-            this.ScrolCheckBox.Name = "ScrolCheckBox";
-            this.ScrolCheckBox.Size = new System.Drawing.Size(119, 17);
-            this.ScrolCheckBox.TabIndex = 8;
-            this.ScrolCheckBox.Text = "Полоса прокрутки";
-            this.ScrolCheckBox.UseVisualStyleBackColor = true;
-            this.ScrolCheckBox.Click += new System.EventHandler(this.ScrolCheckBox_Click);
+            this.ScrollCheckBox.AutoSize = true;
+            this.ScrollCheckBox.Location = new System.Drawing.Point(493, 118);
+            this.ScrollCheckBox.Name = "ScrollCheckBox";
+            this.ScrollCheckBox.Size = new System.Drawing.Size(119, 17);
+            this.ScrollCheckBox.TabIndex = 8;
+            this.ScrollCheckBox.Text = "Полоса прокрутки";
+            this.ScrollCheckBox.UseVisualStyleBackColor = true;
+            this.ScrollCheckBox.Click += new System.EventHandler(this.ScrollCheckBox_Click);
             // 
             // PropertyWnd
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(653, 234);
-            this.Controls.Add(this.ScrolCheckBox);
+            this.Controls.Add(this.ScrollCheckBox);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.UpdateCheckBox);
             this.Controls.Add(this.stickCheckBox);
@@ -323,14 +323,14 @@ namespace Pellemex {
         private System.Windows.Forms.Button OKBtn;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.CheckBox SoundCheckBox;
-        private System.Windows.Forms.CheckBox BaloonCheckBox;
+        private System.Windows.Forms.CheckBox BalloonCheckBox;
         private System.Windows.Forms.CheckBox ShakeCheckBox;
         private System.Windows.Forms.CheckBox AutoRunCheckBox;
         private System.Windows.Forms.CheckBox MissedEventCheckBox;
         private System.Windows.Forms.CheckBox stickCheckBox;
         private System.Windows.Forms.CheckBox UpdateCheckBox;
 		private System.Windows.Forms.Button SelectFileButton;
-		private System.Windows.Forms.ComboBox SoundFileСomboBox;
+		private System.Windows.Forms.ComboBox SoundFileComboBox;
 		private System.Windows.Forms.Button PlayButton;
 		private System.Windows.Forms.OpenFileDialog OpenSoundFileDialog;
 		private System.Windows.Forms.GroupBox groupBox2;
@@ -338,6 +338,6 @@ namespace Pellemex {
 		private System.Windows.Forms.CheckBox HotKeyCheckBox;
 		private System.Windows.Forms.ComboBox HotKeyComboBox;
 		private System.Windows.Forms.ComboBox ModKeyComboBox;
-        private System.Windows.Forms.CheckBox ScrolCheckBox;
+        private System.Windows.Forms.CheckBox ScrollCheckBox;
     }
 }

@@ -15,17 +15,17 @@ namespace Pellemex
 		private void PropertyWnd_Load(object sender, EventArgs e)
 		{
 			SoundCheckBox.Checked = Program.playSound;
-			BaloonCheckBox.Checked = Program.showBalloon;
+			BalloonCheckBox.Checked = Program.showBalloon;
 			ShakeCheckBox.Checked = Program.animateWindow;
             AutoRunCheckBox.Checked = Program.AutoRun;
             MissedEventCheckBox.Checked = Program.MissedEvent;
 			stickCheckBox.Checked = Program.stickToEdge;
 			UpdateCheckBox.Checked = Program.checkUpdate;
 			// The sound file controls are enabled only while sound alerts are on.
-			SoundFileСomboBox.Enabled = Program.playSound;
+			SoundFileComboBox.Enabled = Program.playSound;
 			SelectFileButton.Enabled = Program.playSound;
 			PlayButton.Enabled = Program.playSound;
-            ScrolCheckBox.Checked = Program.NoteBox.ShowScrollBar;
+            ScrollCheckBox.Checked = Program.NoteBox.ShowScrollBar;
 
 			InitComboBox();
 
@@ -78,15 +78,15 @@ namespace Pellemex
 			Program.animateWindow = ShakeCheckBox.Checked;
 		}
 
-		private void BaloonCheckBox_Click(object sender, System.EventArgs e)
+		private void BalloonCheckBox_Click(object sender, System.EventArgs e)
 		{
-			Program.showBalloon = BaloonCheckBox.Checked;
+			Program.showBalloon = BalloonCheckBox.Checked;
 		}
 
         private void SoundCheckBox_Click(object sender, System.EventArgs e)
 		{
 			Program.playSound = SoundCheckBox.Checked;
-			SoundFileСomboBox.Enabled = Program.playSound;
+			SoundFileComboBox.Enabled = Program.playSound;
 			SelectFileButton.Enabled = Program.playSound;
 			PlayButton.Enabled = Program.playSound;
 		}
@@ -114,7 +114,7 @@ namespace Pellemex
 		private void PlayButton_Click(object sender, EventArgs e)
 		{
 			// Sounds are looked up by file name inside the alarm sound folder.
-			string path = Program.alarmSoundFolder + "\\" + SoundFileСomboBox.SelectedItem.ToString();
+			string path = Program.alarmSoundFolder + "\\" + SoundFileComboBox.SelectedItem.ToString();
 			var sound = new System.Media.SoundPlayer(path);
 			sound.Play();
 			sound.Dispose();
@@ -166,9 +166,9 @@ namespace Pellemex
 			var dirInfo = new DirectoryInfo(Program.alarmSoundFolder);
 			int index = 0;
 			int count = 0;
-			// Clearing and setting SelectedIndex fire SoundFileСomboBox_Selected, which writes the
+			// Clearing and setting SelectedIndex fire SoundFileComboBox_Selected, which writes the
 			// selection back to alarmSoundFile.
-			SoundFileСomboBox.Items.Clear();
+			SoundFileComboBox.Items.Clear();
 			foreach (var fi in dirInfo.GetFiles())
 			{
 				// If no file matches the stored name, index stays 0 and the first file is
@@ -178,16 +178,16 @@ namespace Pellemex
 					index = count;
 				}
 
-				SoundFileСomboBox.Items.Add(fi.Name);
+				SoundFileComboBox.Items.Add(fi.Name);
 				count++;
 			}
 
-			SoundFileСomboBox.SelectedIndex = index;
+			SoundFileComboBox.SelectedIndex = index;
 		}
 
-		private void SoundFileСomboBox_Selected(object sender, EventArgs e)
+		private void SoundFileComboBox_Selected(object sender, EventArgs e)
 		{
-			Program.alarmSoundFile = SoundFileСomboBox.SelectedItem.ToString();
+			Program.alarmSoundFile = SoundFileComboBox.SelectedItem.ToString();
 		}
 
 		private void ActionComboBox_SelectedIndex(object sender, EventArgs e)
@@ -278,9 +278,9 @@ namespace Pellemex
 				Program.HotKeyUnRegistration();
 			}
 		}
-		private void ScrolCheckBox_Click(object sender, EventArgs e)
+		private void ScrollCheckBox_Click(object sender, EventArgs e)
 		{
-			if (ScrolCheckBox.Checked)
+			if (ScrollCheckBox.Checked)
 			{
 				Program.NoteBox.ShowScrollBar =  true;
 			}

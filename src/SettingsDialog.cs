@@ -11,14 +11,14 @@ namespace Pellemex
         private Button OKBtn;
         private GroupBox groupBox1;
         private CheckBox SoundCheckBox;
-        private CheckBox BaloonCheckBox;
+        private CheckBox BalloonCheckBox;
         private CheckBox ShakeCheckBox;
         private CheckBox AutoRunCheckBox;
         private CheckBox MissedEventCheckBox;
         private CheckBox stickCheckBox;
         private CheckBox UpdateCheckBox;
         private Button SelectFileButton;
-        private ComboBox SoundFileСomboBox;
+        private ComboBox SoundFileComboBox;
         private Button PlayButton;
         private OpenFileDialog OpenSoundFileDialog;
         private GroupBox groupBox2;
@@ -27,7 +27,7 @@ namespace Pellemex
         private ComboBox HotKeyComboBox;
         private ComboBox ModKeyComboBox;
         private ComboBox CreationFormatComboBox;
-        private ComboBox EventFormaComboBox;
+        private ComboBox EventFormatComboBox;
         private ComboBox LanguageComboBox;
         private Label label1;
         private Label label2;
@@ -41,17 +41,17 @@ namespace Pellemex
 			InitializeComponent();
 		}
 
-        private void PropertyWnd_Load( object sender, EventArgs e ) 
+        private void SettingsDialog_Load( object sender, EventArgs e ) 
 		{
             SoundCheckBox.Checked = Program.playSound;
-            BaloonCheckBox.Checked = Program.showBalloon;
+            BalloonCheckBox.Checked = Program.showBalloon;
             ShakeCheckBox.Checked = Program.animateWindow;
             AutoRunCheckBox.Checked = Program.AutoRun;
             MissedEventCheckBox.Checked = Program.MissedEvent;
             stickCheckBox.Checked = Program.stickToEdge;
             UpdateCheckBox.Checked = Program.checkUpdate;
             
-            SoundFileСomboBox.Enabled = Program.playSound;
+            SoundFileComboBox.Enabled = Program.playSound;
             SelectFileButton.Enabled = Program.playSound;
             PlayButton.Enabled = Program.playSound;
 
@@ -62,7 +62,7 @@ namespace Pellemex
             // The list order must match the DateStringStyle values, because the enum is cast
             // straight to an index.
             CreationFormatComboBox.SelectedIndex = (int)Program.CreationStringFormat;
-            EventFormaComboBox.SelectedIndex = (int)Program.AlarmStringFormat;
+            EventFormatComboBox.SelectedIndex = (int)Program.AlarmStringFormat;
             
             InitComboBox();
 
@@ -110,16 +110,16 @@ namespace Pellemex
             Program.animateWindow = ShakeCheckBox.Checked;
 		}
 
-        private void BaloonCheckBox_Click( object sender, EventArgs e)
+        private void BalloonCheckBox_Click( object sender, EventArgs e)
 		{
-            Program.showBalloon = BaloonCheckBox.Checked;
+            Program.showBalloon = BalloonCheckBox.Checked;
 		}
 
 		private void SoundCheckBox_Click( object sender, EventArgs e )
 		{
             Program.playSound = SoundCheckBox.Checked;
 
-            SoundFileСomboBox.Enabled = Program.playSound;
+            SoundFileComboBox.Enabled = Program.playSound;
             SelectFileButton.Enabled = Program.playSound;
             PlayButton.Enabled = Program.playSound;
 		}
@@ -148,7 +148,7 @@ namespace Pellemex
         {
             // Only a file name is kept, so it is joined onto the alarm sound folder. If nothing is
             // selected, SelectedItem is null and ToString throws.
-            string soundFile = Program.alarmSoundFolder + @"\" + SoundFileСomboBox.SelectedItem.ToString();
+            string soundFile = Program.alarmSoundFolder + @"\" + SoundFileComboBox.SelectedItem.ToString();
             System.Media.SoundPlayer player = new System.Media.SoundPlayer(soundFile);
             // Play is asynchronous. The player is disposed straight after starting, and the sound
             // is expected to keep playing.
@@ -210,21 +210,21 @@ namespace Pellemex
             int index = 0;
             int i = 0;
 
-            SoundFileСomboBox.Items.Clear();
+            SoundFileComboBox.Items.Clear();
             foreach (System.IO.FileInfo file in di.GetFiles())
             {
                 if (file.Name == Program.alarmSoundFile)
                     index = i;
-                SoundFileСomboBox.Items.Add(file.Name);
+                SoundFileComboBox.Items.Add(file.Name);
                 i++;
             }
             // With an empty folder, index 0 does not exist and setting it throws.
-            SoundFileСomboBox.SelectedIndex = index;
+            SoundFileComboBox.SelectedIndex = index;
         }
 
-        private void SoundFileСomboBox_Selected(object sender, EventArgs e)
+        private void SoundFileComboBox_Selected(object sender, EventArgs e)
         {
-            Program.alarmSoundFile = SoundFileСomboBox.SelectedItem.ToString(); 
+            Program.alarmSoundFile = SoundFileComboBox.SelectedItem.ToString(); 
         }
 
         //Горячие клавиши
@@ -335,9 +335,9 @@ namespace Pellemex
             Program.NoteBox.UpdateAllNotes();
         }
 
-        private void EventFormaComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void EventFormatComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Program.AlarmStringFormat = (DateStringStyle)this.EventFormaComboBox.SelectedIndex;
+            Program.AlarmStringFormat = (DateStringStyle)this.EventFormatComboBox.SelectedIndex;
             Program.NoteBox.UpdateAllNotes();
         }
 
@@ -360,10 +360,10 @@ namespace Pellemex
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.PlayButton = new System.Windows.Forms.Button();
             this.SelectFileButton = new System.Windows.Forms.Button();
-            this.SoundFileСomboBox = new System.Windows.Forms.ComboBox();
+            this.SoundFileComboBox = new System.Windows.Forms.ComboBox();
             this.SoundCheckBox = new System.Windows.Forms.CheckBox();
             this.MissedEventCheckBox = new System.Windows.Forms.CheckBox();
-            this.BaloonCheckBox = new System.Windows.Forms.CheckBox();
+            this.BalloonCheckBox = new System.Windows.Forms.CheckBox();
             this.ShakeCheckBox = new System.Windows.Forms.CheckBox();
             this.AutoRunCheckBox = new System.Windows.Forms.CheckBox();
             this.stickCheckBox = new System.Windows.Forms.CheckBox();
@@ -375,7 +375,7 @@ namespace Pellemex
             this.ActionComboBox = new System.Windows.Forms.ComboBox();
             this.HotKeyCheckBox = new System.Windows.Forms.CheckBox();
             this.CreationFormatComboBox = new System.Windows.Forms.ComboBox();
-            this.EventFormaComboBox = new System.Windows.Forms.ComboBox();
+            this.EventFormatComboBox = new System.Windows.Forms.ComboBox();
             this.LanguageComboBox = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -396,10 +396,10 @@ namespace Pellemex
             resources.ApplyResources(this.groupBox1, "groupBox1");
             this.groupBox1.Controls.Add(this.PlayButton);
             this.groupBox1.Controls.Add(this.SelectFileButton);
-            this.groupBox1.Controls.Add(this.SoundFileСomboBox);
+            this.groupBox1.Controls.Add(this.SoundFileComboBox);
             this.groupBox1.Controls.Add(this.SoundCheckBox);
             this.groupBox1.Controls.Add(this.MissedEventCheckBox);
-            this.groupBox1.Controls.Add(this.BaloonCheckBox);
+            this.groupBox1.Controls.Add(this.BalloonCheckBox);
             this.groupBox1.Controls.Add(this.ShakeCheckBox);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.TabStop = false;
@@ -419,12 +419,12 @@ namespace Pellemex
             this.SelectFileButton.UseVisualStyleBackColor = true;
             this.SelectFileButton.Click += new System.EventHandler(this.SelectFileButton_Click);
             // 
-            // SoundFileСomboBox
+            // SoundFileComboBox
             // 
-            resources.ApplyResources(this.SoundFileСomboBox, "SoundFileСomboBox");
-            this.SoundFileСomboBox.FormattingEnabled = true;
-            this.SoundFileСomboBox.Name = "SoundFileСomboBox";
-            this.SoundFileСomboBox.SelectedIndexChanged += new System.EventHandler(this.SoundFileСomboBox_Selected);
+            resources.ApplyResources(this.SoundFileComboBox, "SoundFileComboBox");
+            this.SoundFileComboBox.FormattingEnabled = true;
+            this.SoundFileComboBox.Name = "SoundFileComboBox";
+            this.SoundFileComboBox.SelectedIndexChanged += new System.EventHandler(this.SoundFileComboBox_Selected);
             // 
             // SoundCheckBox
             // 
@@ -440,12 +440,12 @@ namespace Pellemex
             this.MissedEventCheckBox.UseVisualStyleBackColor = true;
             this.MissedEventCheckBox.Click += new System.EventHandler(this.MissedEventCheckBox_Click);
             // 
-            // BaloonCheckBox
+            // BalloonCheckBox
             // 
-            resources.ApplyResources(this.BaloonCheckBox, "BaloonCheckBox");
-            this.BaloonCheckBox.Name = "BaloonCheckBox";
-            this.BaloonCheckBox.UseVisualStyleBackColor = true;
-            this.BaloonCheckBox.Click += new System.EventHandler(this.BaloonCheckBox_Click);
+            resources.ApplyResources(this.BalloonCheckBox, "BalloonCheckBox");
+            this.BalloonCheckBox.Name = "BalloonCheckBox";
+            this.BalloonCheckBox.UseVisualStyleBackColor = true;
+            this.BalloonCheckBox.Click += new System.EventHandler(this.BalloonCheckBox_Click);
             // 
             // ShakeCheckBox
             // 
@@ -568,17 +568,17 @@ namespace Pellemex
             this.CreationFormatComboBox.Name = "CreationFormatComboBox";
             this.CreationFormatComboBox.SelectedIndexChanged += new System.EventHandler(this.CreationFormatComboBox_SelectedIndexChanged);
             // 
-            // EventFormaComboBox
+            // EventFormatComboBox
             // 
-            resources.ApplyResources(this.EventFormaComboBox, "EventFormaComboBox");
-            this.EventFormaComboBox.FormattingEnabled = true;
-            this.EventFormaComboBox.Items.AddRange(new object[] {
-            resources.GetString("EventFormaComboBox.Items"),
-            resources.GetString("EventFormaComboBox.Items1"),
-            resources.GetString("EventFormaComboBox.Items2"),
-            resources.GetString("EventFormaComboBox.Items3")});
-            this.EventFormaComboBox.Name = "EventFormaComboBox";
-            this.EventFormaComboBox.SelectedIndexChanged += new System.EventHandler(this.EventFormaComboBox_SelectedIndexChanged);
+            resources.ApplyResources(this.EventFormatComboBox, "EventFormatComboBox");
+            this.EventFormatComboBox.FormattingEnabled = true;
+            this.EventFormatComboBox.Items.AddRange(new object[] {
+            resources.GetString("EventFormatComboBox.Items"),
+            resources.GetString("EventFormatComboBox.Items1"),
+            resources.GetString("EventFormatComboBox.Items2"),
+            resources.GetString("EventFormatComboBox.Items3")});
+            this.EventFormatComboBox.Name = "EventFormatComboBox";
+            this.EventFormatComboBox.SelectedIndexChanged += new System.EventHandler(this.EventFormatComboBox_SelectedIndexChanged);
             // 
             // LanguageComboBox
             // 
@@ -613,7 +613,7 @@ namespace Pellemex
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.LanguageComboBox);
-            this.Controls.Add(this.EventFormaComboBox);
+            this.Controls.Add(this.EventFormatComboBox);
             this.Controls.Add(this.CreationFormatComboBox);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.UpdateCheckBox);
@@ -625,7 +625,7 @@ namespace Pellemex
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SettingsDialog";
-            this.Load += new System.EventHandler(this.PropertyWnd_Load);
+            this.Load += new System.EventHandler(this.SettingsDialog_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

@@ -58,7 +58,7 @@ namespace Pellemex.Tests
             var dialog = session.WaitForForm<SettingsDialog>();
             session.Ui(() =>
             {
-                var sounds = ProgramSession.Find<ComboBox>(dialog, "SoundFileСomboBox");
+                var sounds = ProgramSession.Find<ComboBox>(dialog, "SoundFileComboBox");
                 Assert.Equal("alarm.wav", sounds.SelectedItem);
                 Assert.True(ProgramSession.Find<CheckBox>(dialog, "stickCheckBox").Checked);
                 Assert.Equal("S", ProgramSession.Find<ComboBox>(dialog, "HotKeyComboBox").SelectedItem);
