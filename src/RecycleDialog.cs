@@ -21,8 +21,8 @@ namespace Pellemex
         private ColumnHeader RemoveDate;
         private Button BtnClear;
         private ContextMenuStrip RecycleMenu;
-        private ToolStripMenuItem востановитьToolStripMenuItem;
-        private ToolStripMenuItem удалитьToolStripMenuItem;
+        private ToolStripMenuItem restoreToolStripMenuItem;
+        private ToolStripMenuItem deleteToolStripMenuItem;
         /// <summary>
         /// Colour of each listed note, kept in the same order as the list rows so a row index
         /// reaches its note's colour.
@@ -50,46 +50,43 @@ namespace Pellemex
         }
 
        
-        private void RecycleWnd_Load(object sender , EventArgs e)
+        private void RecycleDialog_Load(object sender , EventArgs e)
         {
             // Owner drawing lets column 0 show a colour swatch in place of text; every other cell
             // falls back to default drawing.
             this.RecycleViewList.OwnerDraw = true;
             Note note = Program.NoteBox.GetFirstNote(Notes.NoteListName.Recycle);
-            int num1 = 0;
+            int index = 0;
             while (note != null)
             {
-                ListViewItem item1 = new ListViewItem();
-                item1.Name = num1.ToString();
-                ListViewItem.ListViewSubItem item2 = new ListViewItem.ListViewSubItem();
+                ListViewItem item = new ListViewItem();
+                item.Name = index.ToString();
+                ListViewItem.ListViewSubItem subItem = new ListViewItem.ListViewSubItem();
                 // Long text is cut to its first 100 characters plus "..." so one row stays
                 // readable.
                 if (note.NoteText.Length > 100)
                 {
-                    item2.Text = note.NoteText.Substring(0, 100) + "...";
+                    subItem.Text = note.NoteText.Substring(0, 100) + "...";
                 }
                 else
                 {
-                    item2.Text = note.NoteText;
+                    subItem.Text = note.NoteText;
                 }
-                item1.SubItems.Add(item2);
+                item.SubItems.Add(subItem);
                 // Without this, subitems would take the row's style.
-                item1.UseItemStyleForSubItems = false;
-                item2 = new ListViewItem.ListViewSubItem();
-                DateTime removedDate = note.RemovedDate;
-                item2.Text = removedDate.ToString();
-                item1.SubItems.Add(item2);
-                item2 = new ListViewItem.ListViewSubItem();
-                // The variable is reused for the creation date; the column order is text, removed
-                // date, creation date.
-                removedDate = note.CreationDate;
-                item2.Text = removedDate.ToString();
-                item1.SubItems.Add(item2);
+                item.UseItemStyleForSubItems = false;
+                subItem = new ListViewItem.ListViewSubItem();
+                subItem.Text = note.RemovedDate.ToString();
+                item.SubItems.Add(subItem);
+                subItem = new ListViewItem.ListViewSubItem();
+                // The column order is text, removed date, creation date.
+                subItem.Text = note.CreationDate.ToString();
+                item.SubItems.Add(subItem);
                 this.subItemColors.Add(note.BackColor);
                 this.noteID.Add(note.id);
-                this.RecycleViewList.Items.Add(item1);
+                this.RecycleViewList.Items.Add(item);
                 note = Program.NoteBox.GetNextNote(Notes.NoteListName.Recycle);
-                ++num1;
+                ++index;
             }
         }
 
@@ -98,12 +95,10 @@ namespace Pellemex
             if (e.ColumnIndex == 0)
             {
                 Rectangle rectangle = new Rectangle();
-                Rectangle bounds = e.Bounds;
-                rectangle.X = bounds.X + 5;
-                bounds = e.Bounds;
+                rectangle.X = e.Bounds.X + 5;
                 // Centres a 10-pixel-high swatch vertically, e.g. a 17-pixel row gives an offset
                 // of (17 - 10) / 2 = 3.
-                rectangle.Y = bounds.Y + (e.Bounds.Height - 10) / 2;
+                rectangle.Y = e.Bounds.Y + (e.Bounds.Height - 10) / 2;
                 rectangle.Width = 20;
                 rectangle.Height = 10;
                 int index = e.Item.Index;
@@ -122,7 +117,7 @@ namespace Pellemex
             }
         }
 
-        private void RecycleViewList_Drawtem(object sender, DrawListViewItemEventArgs e)
+        private void RecycleViewList_DrawItem(object sender, DrawListViewItemEventArgs e)
         {
             e.DrawDefault = true;
         }
@@ -176,7 +171,7 @@ namespace Pellemex
 
         protected override void Dispose(bool disposing)
         {
-            if ((disposing && (this.components != null)))
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
@@ -193,8 +188,8 @@ namespace Pellemex
             this.RemoveDate = new ColumnHeader();
             this.CreationDate = new ColumnHeader();
             this.RecycleMenu = new ContextMenuStrip(this.components);
-            this.востановитьToolStripMenuItem = new ToolStripMenuItem();
-            this.удалитьToolStripMenuItem = new ToolStripMenuItem();
+            this.restoreToolStripMenuItem = new ToolStripMenuItem();
+            this.deleteToolStripMenuItem = new ToolStripMenuItem();
             this.BtnClose = new Button();
             this.BtnClear = new Button();
             this.RecycleMenu.SuspendLayout();
@@ -215,7 +210,7 @@ namespace Pellemex
             this.RecycleViewList.UseCompatibleStateImageBehavior = false;
             this.RecycleViewList.View = View.Details;
             this.RecycleViewList.DrawColumnHeader += new DrawListViewColumnHeaderEventHandler(this.RecycleViewList_DrawHeader);
-            this.RecycleViewList.DrawItem += new DrawListViewItemEventHandler(this.RecycleViewList_Drawtem);
+            this.RecycleViewList.DrawItem += new DrawListViewItemEventHandler(this.RecycleViewList_DrawItem);
             this.RecycleViewList.DrawSubItem += new DrawListViewSubItemEventHandler(this.RecycleViewList_DrawSubItem);
             resources.ApplyResources(this.NoteColor, "NoteColor");
             resources.ApplyResources(this.NoteText, "NoteText");
@@ -223,15 +218,15 @@ namespace Pellemex
             resources.ApplyResources(this.CreationDate, "CreationDate");
             resources.ApplyResources(this.RecycleMenu, "RecycleMenu");
             this.RecycleMenu.Items.AddRange(new ToolStripItem[] {
-            this.востановитьToolStripMenuItem,
-            this.удалитьToolStripMenuItem});
+            this.restoreToolStripMenuItem,
+            this.deleteToolStripMenuItem});
             this.RecycleMenu.Name = "RecycleMenu";
-            resources.ApplyResources(this.востановитьToolStripMenuItem, "востановитьToolStripMenuItem");
-            this.востановитьToolStripMenuItem.Name = "востановитьToolStripMenuItem";
-            this.востановитьToolStripMenuItem.Click += new EventHandler(this.RecycleMenu_Restore_Click);
-            resources.ApplyResources(this.удалитьToolStripMenuItem, "удалитьToolStripMenuItem");
-            this.удалитьToolStripMenuItem.Name = "удалитьToolStripMenuItem";
-            this.удалитьToolStripMenuItem.Click += new EventHandler(this.RecycleMenu_Delete_Click);
+            resources.ApplyResources(this.restoreToolStripMenuItem, "restoreToolStripMenuItem");
+            this.restoreToolStripMenuItem.Name = "restoreToolStripMenuItem";
+            this.restoreToolStripMenuItem.Click += new EventHandler(this.RecycleMenu_Restore_Click);
+            resources.ApplyResources(this.deleteToolStripMenuItem, "deleteToolStripMenuItem");
+            this.deleteToolStripMenuItem.Name = "deleteToolStripMenuItem";
+            this.deleteToolStripMenuItem.Click += new EventHandler(this.RecycleMenu_Delete_Click);
             resources.ApplyResources(this.BtnClose, "BtnClose");
             this.BtnClose.Name = "BtnClose";
             this.BtnClose.UseVisualStyleBackColor = true;
@@ -250,7 +245,7 @@ namespace Pellemex
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "RecycleDialog";
-            this.Load += new EventHandler(this.RecycleWnd_Load);
+            this.Load += new EventHandler(this.RecycleDialog_Load);
             this.RecycleMenu.ResumeLayout(false);
             base.ResumeLayout(false);
         }

@@ -20,8 +20,8 @@ namespace Pellemex
         private ColumnHeader RemoveDate;
         private ListView RecycleViewList;
         private ContextMenuStrip RecycleMenu;
-        private ToolStripMenuItem востановитьToolStripMenuItem;
-        private ToolStripMenuItem удалитьToolStripMenuItem;
+        private ToolStripMenuItem restoreToolStripMenuItem;
+        private ToolStripMenuItem deleteToolStripMenuItem;
 
         public RecycleWnd()
         {
@@ -63,9 +63,9 @@ namespace Pellemex
                 var subRemoveDate = new ListViewItem.ListViewSubItem();
                 subRemoveDate.Text = note.RemovedDate.ToString();
                 item.SubItems.Add(subRemoveDate);
-                var subCreationtDate = new ListViewItem.ListViewSubItem();
-                subCreationtDate.Text = note.CreationDate.ToString();
-                item.SubItems.Add(subCreationtDate);
+                var subCreationDate = new ListViewItem.ListViewSubItem();
+                subCreationDate.Text = note.CreationDate.ToString();
+                item.SubItems.Add(subCreationDate);
 
                 RecycleViewList.Items.Add(item);
                 i++;
@@ -76,8 +76,7 @@ namespace Pellemex
         {
             if (e.ColumnIndex == 0)
             {
-                Rectangle rect;
-                rect = new Rectangle();
+                Rectangle rect = new Rectangle();
                 rect.X = e.Bounds.X + 5;
                 // Centres the 10-pixel swatch vertically. A 20-pixel row puts it 5 pixels down.
                 rect.Y = e.Bounds.Y + (e.Bounds.Height - 10)/2;
@@ -85,11 +84,11 @@ namespace Pellemex
                 rect.Height = 10;
                 int item = e.Item.Index;
                 var brush = new SolidBrush(Program.NoteBox.RecycleList[item].BackColor);
-                var n1Pen = new Pen(Color.DarkGray, 1);
+                var pen = new Pen(Color.DarkGray, 1);
                 e.Graphics.FillRectangle(brush, rect);
-                e.Graphics.DrawRectangle(n1Pen, rect);
+                e.Graphics.DrawRectangle(pen, rect);
                 brush.Dispose();
-                n1Pen.Dispose();
+                pen.Dispose();
             }
             else
             {
@@ -97,7 +96,7 @@ namespace Pellemex
             }
         }
 
-        private void RecycleViewList_Drawtem(object sender, DrawListViewItemEventArgs e)
+        private void RecycleViewList_DrawItem(object sender, DrawListViewItemEventArgs e)
         {
             // With OwnerDraw on, rows are drawn only because this handler asks for default
             // drawing.
@@ -129,8 +128,8 @@ namespace Pellemex
             this.RemoveDate = new System.Windows.Forms.ColumnHeader();
             this.CreationDate = new System.Windows.Forms.ColumnHeader();
             this.RecycleMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.востановитьToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.удалитьToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.restoreToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BtnClose = new System.Windows.Forms.Button();
             this.BtnClear = new System.Windows.Forms.Button();
             this.RecycleMenu.SuspendLayout();
@@ -155,7 +154,7 @@ namespace Pellemex
             this.RecycleViewList.UseCompatibleStateImageBehavior = false;
             this.RecycleViewList.View = System.Windows.Forms.View.Details;
             this.RecycleViewList.DrawColumnHeader += new System.Windows.Forms.DrawListViewColumnHeaderEventHandler(this.RecycleViewList_DrawHeader);
-            this.RecycleViewList.DrawItem += new System.Windows.Forms.DrawListViewItemEventHandler(this.RecycleViewList_Drawtem);
+            this.RecycleViewList.DrawItem += new System.Windows.Forms.DrawListViewItemEventHandler(this.RecycleViewList_DrawItem);
             this.RecycleViewList.DrawSubItem += new System.Windows.Forms.DrawListViewSubItemEventHandler(this.RecycleViewList_DrawSubItem);
             // 
             // NoteColor
@@ -181,24 +180,24 @@ namespace Pellemex
             // RecycleMenu
             // 
             this.RecycleMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.востановитьToolStripMenuItem,
-            this.удалитьToolStripMenuItem});
+            this.restoreToolStripMenuItem,
+            this.deleteToolStripMenuItem});
             this.RecycleMenu.Name = "RecycleMenu";
             this.RecycleMenu.Size = new System.Drawing.Size(150, 48);
             // 
-            // востановитьToolStripMenuItem
+            // restoreToolStripMenuItem
             // 
-            this.востановитьToolStripMenuItem.Name = "востановитьToolStripMenuItem";
-            this.востановитьToolStripMenuItem.Size = new System.Drawing.Size(149, 22);
-            this.востановитьToolStripMenuItem.Text = "Восстановить";
-            this.востановитьToolStripMenuItem.Click += new System.EventHandler(this.RecycleMenu_Restore_Click);
+            this.restoreToolStripMenuItem.Name = "restoreToolStripMenuItem";
+            this.restoreToolStripMenuItem.Size = new System.Drawing.Size(149, 22);
+            this.restoreToolStripMenuItem.Text = "Восстановить";
+            this.restoreToolStripMenuItem.Click += new System.EventHandler(this.RecycleMenu_Restore_Click);
             // 
-            // удалитьToolStripMenuItem
+            // deleteToolStripMenuItem
             // 
-            this.удалитьToolStripMenuItem.Name = "удалитьToolStripMenuItem";
-            this.удалитьToolStripMenuItem.Size = new System.Drawing.Size(149, 22);
-            this.удалитьToolStripMenuItem.Text = "Удалить";
-            this.удалитьToolStripMenuItem.Click += new System.EventHandler(this.RecycleMenu_Delete_Click);
+            this.deleteToolStripMenuItem.Name = "deleteToolStripMenuItem";
+            this.deleteToolStripMenuItem.Size = new System.Drawing.Size(149, 22);
+            this.deleteToolStripMenuItem.Text = "Удалить";
+            this.deleteToolStripMenuItem.Click += new System.EventHandler(this.RecycleMenu_Delete_Click);
             // 
             // BtnClose
             // 
