@@ -519,20 +519,20 @@ namespace Pellemex
 					break;
 					}
 				}
-			int rezID = 0;
+			int resultID = 0;
 			// Returns the smallest unused id from 1 to 999; 0 means every id in that range is
 			// taken.
 			for (int i = 1; i < 1000; i++)
 				{
-				rezID = i;
+				resultID = i;
 				foreach (Note note in gList)
 					{
 					if (note.id == i)
 						{
-						rezID = 0; break;
+						resultID = 0; break;
 						}
 					}
-				if (rezID != 0) return rezID;
+				if (resultID != 0) return resultID;
 				}
 			return 0;
 			}

@@ -115,12 +115,12 @@ namespace Pellemex
         public DateTime GetNextDate()
         {
             DateTime NowDate = DateTime.Now;
-            DateTime rezDate = NullDate;
+            DateTime resultDate = NullDate;
             string[] daysArray;
             int[] repeatDays;
             int needDay = 0;                                   
             int dayDelta = 0;
-            DateTime rezDay = DateTime.Now;
+            DateTime resultDay = DateTime.Now;
             switch (DateEvent.Mode)
             {
                 case RepeatMode.One:
@@ -131,13 +131,13 @@ namespace Pellemex
                             ((NowDate.Month <= DateEvent.StartDate.Month && NowDate.Day < DateEvent.StartDate.Day) ||
                             (NowDate.Month < DateEvent.StartDate.Month))))
                         {
-                            rezDate = new DateTime(DateEvent.StartDate.Year, DateEvent.StartDate.Month, DateEvent.StartDate.Day,
+                            resultDate = new DateTime(DateEvent.StartDate.Year, DateEvent.StartDate.Month, DateEvent.StartDate.Day,
                                                    DateEvent.StartDate.Hour, DateEvent.StartDate.Minute,0);
                         }
                         if (NowDate.Year == DateEvent.StartDate.Year && NowDate.Month == DateEvent.StartDate.Month && NowDate.Day == DateEvent.StartDate.Day
                             && (NowDate.Hour < DateEvent.StartDate.Hour || (NowDate.Hour == DateEvent.StartDate.Hour && NowDate.Minute < DateEvent.StartDate.Minute)))
                         {
-                            rezDate = new DateTime(DateEvent.StartDate.Year, DateEvent.StartDate.Month, DateEvent.StartDate.Day,
+                            resultDate = new DateTime(DateEvent.StartDate.Year, DateEvent.StartDate.Month, DateEvent.StartDate.Day,
                                                    DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
                         }
                         break;
@@ -172,7 +172,7 @@ namespace Pellemex
                             {
                                 needDay = cDay;
                                 dayDelta = needDay - scanDay;
-                                rezDay = NowDate.AddDays(dayDelta);
+                                resultDay = NowDate.AddDays(dayDelta);
                                 break;
                             }
                         }
@@ -183,9 +183,9 @@ namespace Pellemex
                         {
                             needDay = repeatDays[0];
                             dayDelta = (7 - scanDay) + needDay;
-                            rezDay = NowDate.AddDays(dayDelta);
+                            resultDay = NowDate.AddDays(dayDelta);
                         }
-                        rezDate = new DateTime(rezDay.Year, rezDay.Month, rezDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
+                        resultDate = new DateTime(resultDay.Year, resultDay.Month, resultDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
                         break;
                     }
                 case RepeatMode.Monthly:
@@ -213,7 +213,7 @@ namespace Pellemex
                             {
                                 needDay = cDay;
                                 dayDelta = needDay - NowDate.Day;
-                                rezDay = NowDate.AddDays(dayDelta);
+                                resultDay = NowDate.AddDays(dayDelta);
                                 break;
                             }
                         }
@@ -227,13 +227,13 @@ namespace Pellemex
                             // month after it.
                             if (needDay > DateTime.DaysInMonth(NowDate.AddMonths(1).Year, NowDate.AddMonths(1).Month))
                                 dayDelta += DateTime.DaysInMonth(NowDate.AddMonths(1).Year, NowDate.AddMonths(1).Month);
-                            rezDay = NowDate.AddDays(dayDelta);
+                            resultDay = NowDate.AddDays(dayDelta);
                         }
-                        rezDate = new DateTime(rezDay.Year, rezDay.Month, rezDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
+                        resultDate = new DateTime(resultDay.Year, resultDay.Month, resultDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
                         break;
                     }
             }
-            return rezDate;
+            return resultDate;
         }
 
 
@@ -285,7 +285,7 @@ namespace Pellemex
         private DateTime GetPreviousDate()
         {
             DateTime NowDate = DateTime.Now;
-            DateTime rezDate = NullDate;
+            DateTime resultDate = NullDate;
             string[] daysArray;
             int[] repeatDays;
             int needDay = 0;
@@ -297,7 +297,7 @@ namespace Pellemex
                     {
                         if (NowDate > DateEvent.StartDate)
                         {
-                            rezDate = DateEvent.StartDate;
+                            resultDate = DateEvent.StartDate;
                         }
                         break;
                     }
@@ -333,7 +333,7 @@ namespace Pellemex
                                 needDay = cDay;
                                 dayDelta = scanDay - needDay;
                                 lastDay = NowDate.AddDays(-dayDelta);
-                                 rezDate = new DateTime(lastDay.Year,lastDay.Month,lastDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
+                                 resultDate = new DateTime(lastDay.Year,lastDay.Month,lastDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
                                 break;
                             }
                         }
@@ -345,7 +345,7 @@ namespace Pellemex
                             // 4 and 6, delta = 7-6+2 = 3, the previous Saturday.
                             dayDelta = (7 - needDay) + scanDay;
                             lastDay = NowDate.AddDays(-dayDelta);
-                            rezDate = new DateTime(lastDay.Year, lastDay.Month, lastDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
+                            resultDate = new DateTime(lastDay.Year, lastDay.Month, lastDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
                         }
                         break;
                     }
@@ -375,7 +375,7 @@ namespace Pellemex
                                 needDay = cDay;
                                 dayDelta = NowDate.Day - needDay;
                                 lastDay = NowDate.AddDays(-dayDelta);
-                                rezDate = new DateTime(lastDay.Year, lastDay.Month, lastDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
+                                resultDate = new DateTime(lastDay.Year, lastDay.Month, lastDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
                                 break;
                             }
                         }
@@ -402,14 +402,14 @@ namespace Pellemex
                                 dayDelta += DateTime.DaysInMonth(NowDate.Year, NowDate.Month - 1) - needDay + NowDate.Day;
                             }
                             lastDay = NowDate.AddDays(-dayDelta);
-                            rezDate = new DateTime(lastDay.Year, lastDay.Month, lastDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
+                            resultDate = new DateTime(lastDay.Year, lastDay.Month, lastDay.Day, DateEvent.StartDate.Hour, DateEvent.StartDate.Minute, 0);
                         }
                         break;
                     }
             }
             // Occurrences at or before the event's creation are not reported as missed.
-            if (rezDate > DateEvent.CreationEventDate)
-                return rezDate;
+            if (resultDate > DateEvent.CreationEventDate)
+                return resultDate;
             else
                 return NullDate;
         }

@@ -8,8 +8,8 @@ namespace Pellemex
 	public class PlannerDialog : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Holds the caller's Date object, and the handlers change it in place. The caller reads
-		/// the result after the dialog returns OK.
+		/// Holds a copy of the caller's Date, which the handlers change. The caller takes it back
+		/// only after the dialog returns OK.
 		/// </summary>
 		public Planner.Date _DateEvent;
 		public int[] SelectDays;
@@ -50,7 +50,6 @@ namespace Pellemex
 			Program.SetLanguage();
 			InitializeComponent();
 
-			_DateEvent = new Planner.Date();
 			_DateEvent = DateEvent;
 		}
 
@@ -138,7 +137,7 @@ namespace Pellemex
 			PlannerEveryWeekPanel.Enabled = state;
 		}
 
-		private void PlannerWnd_Load( object sender, EventArgs e )
+		private void PlannerDialog_Load( object sender, EventArgs e )
 		{
 			// The enable box and the enabled state of the controls both follow from whether the
 			// stored mode is None.
@@ -210,8 +209,8 @@ namespace Pellemex
 			{
 				// DaysOfMonth is a space-separated list of day numbers. A token that is not a
 				// number makes Convert.ToInt32 throw.
-				string[] days2 = _DateEvent.DaysOfMonth.Split( new char[]{' '} );
-				foreach( string value in days2 )
+				string[] dayNumbers = _DateEvent.DaysOfMonth.Split( new char[]{' '} );
+				foreach( string value in dayNumbers )
 				{
 					// Each row holds six days, so day d sits at row (d-1)/6 and column (d-1)%6.
 					// For example, day 20 goes to row 3, cell 1, and day 31 to row 5, cell 0. The
@@ -254,8 +253,8 @@ namespace Pellemex
 
 			// The stored hour must lie within 0 to 23 and the minute within 0 to 59, the limits
 			// set on the up-down boxes. Values outside those limits throw.
-			PlannerUpDownHour.Value = (decimal)_DateEvent.StartDate.Hour;
-			PlannerUpDownMinute.Value = (decimal)_DateEvent.StartDate.Minute;
+			PlannerUpDownHour.Value = _DateEvent.StartDate.Hour;
+			PlannerUpDownMinute.Value = _DateEvent.StartDate.Minute;
 			// A note that was never planned holds NullDate, which lies before the calendar's
 			// first date, so the calendar then keeps today.
 			if ( _DateEvent.StartDate != Planner.NullDate )
@@ -590,7 +589,7 @@ namespace Pellemex
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "PlannerDialog";
-			this.Load += new System.EventHandler(this.PlannerWnd_Load);
+			this.Load += new System.EventHandler(this.PlannerDialog_Load);
 			((System.ComponentModel.ISupportInitialize)(this.PlannerUpDownHour)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.PlannerUpDownMinute)).EndInit();
 			this.groupBox1.ResumeLayout(false);
