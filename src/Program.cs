@@ -245,12 +245,12 @@ namespace Pellemex
             // run as a first start.
             try
             {
-                XmlDocument dox1 = new XmlDocument();
-                dox1.XmlResolver = null;
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
 
-                dox1.Load(xmlNoteFile);
+                doc.Load(xmlNoteFile);
 
-                foreach (XmlNode node in dox1.DocumentElement.ChildNodes)
+                foreach (XmlNode node in doc.DocumentElement.ChildNodes)
                 {
                     if (node.Name == "main")
                     {
@@ -430,16 +430,14 @@ namespace Pellemex
             if (!File.Exists(fileName))
                 return false;
 
-            int tmpInt = 0;
-
             try
             {
-                XmlDocument dox1 = new XmlDocument();
-                dox1.XmlResolver = null;
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
 
-                dox1.Load(fileName);
+                doc.Load(fileName);
 
-                foreach (XmlNode node in dox1.DocumentElement.ChildNodes)
+                foreach (XmlNode node in doc.DocumentElement.ChildNodes)
                 {
                     if (node.Name == "note")
                     {
@@ -468,12 +466,10 @@ namespace Pellemex
                                     // Colors are stored as Win32 COLORREF integers, which hold no
                                     // alpha. A translucent color loses its alpha on the round trip
                                     // through SaveListToXml.
-                                    tmpInt = Convert.ToInt32(child.InnerText);//win32 color
-                                    addNote.NoteColor = ColorTranslator.FromWin32(tmpInt);
+                                    addNote.NoteColor = ColorTranslator.FromWin32(Convert.ToInt32(child.InnerText));//win32 color
                                     break;
                                 case "text_color":
-                                    tmpInt = Convert.ToInt32(child.InnerText);//win32 color
-                                    addNote.NoteTextColor = ColorTranslator.FromWin32(tmpInt);
+                                    addNote.NoteTextColor = ColorTranslator.FromWin32(Convert.ToInt32(child.InnerText));//win32 color
                                     break;
                                 case "position_x":
                                     addNote.Left = Convert.ToInt32(child.InnerText);
@@ -576,45 +572,33 @@ namespace Pellemex
         {
             // The list is walked with the NoteBox first/next cursor. Another walk of the same list
             // during this loop would move the shared position.
-            Note tmpNote = new Note();
-            tmpNote = NoteBox.GetFirstNote(listName);
+            Note tmpNote = NoteBox.GetFirstNote(listName);
 
             while (tmpNote != null)
             {
-                float flt = 0;
-                int nmp = 0;
                 XmlTW.WriteStartElement("note");
 
-                nmp = tmpNote.id;
-                XmlTW.WriteAttributeString("id", nmp.ToString());
+                XmlTW.WriteAttributeString("id", tmpNote.id.ToString());
 
                 XmlTW.WriteElementString("text", tmpNote.NoteText);
-                nmp = ColorTranslator.ToWin32(tmpNote.NoteColor);
-                XmlTW.WriteElementString("color", nmp.ToString());
-                
-                nmp = ColorTranslator.ToWin32(tmpNote.NoteTextColor);
-                XmlTW.WriteElementString("text_color", nmp.ToString());
+                XmlTW.WriteElementString("color", ColorTranslator.ToWin32(tmpNote.NoteColor).ToString());
+                XmlTW.WriteElementString("text_color", ColorTranslator.ToWin32(tmpNote.NoteTextColor).ToString());
 
                 XmlTW.WriteElementString("position_x", tmpNote.Left.ToString());
                 XmlTW.WriteElementString("position_y", tmpNote.Top.ToString());
                 XmlTW.WriteElementString("width", tmpNote.Width.ToString());
                 XmlTW.WriteElementString("height", tmpNote.Height.ToString());
-                nmp = (int)tmpNote.NoteFont.Style;
-                XmlTW.WriteElementString("font_style", nmp.ToString());
-                flt = tmpNote.NoteFont.SizeInPoints;
+                XmlTW.WriteElementString("font_style", ((int)tmpNote.NoteFont.Style).ToString());
                 // The size is saved in points, and LoadNoteList passes it to the Font constructor,
                 // whose default unit is points, so the size survives the round trip.
-                XmlTW.WriteElementString("font_size", flt.ToString());
+                XmlTW.WriteElementString("font_size", tmpNote.NoteFont.SizeInPoints.ToString());
                 XmlTW.WriteElementString("font_name", tmpNote.NoteFont.FontFamily.Name);
-                DateTime dt = tmpNote.CreationDate;
-                XmlTW.WriteElementString("creation_date", dt.ToString());
-                dt = tmpNote.RemovedDate;
-                XmlTW.WriteElementString("removed_date", dt.ToString());
+                XmlTW.WriteElementString("creation_date", tmpNote.CreationDate.ToString());
+                XmlTW.WriteElementString("removed_date", tmpNote.RemovedDate.ToString());
 
                 //planner
                 Planner.Date date = tmpNote.DateEvent;
-                nmp = (int)date.Mode;
-                XmlTW.WriteElementString("planner_repeat_mode", nmp.ToString());
+                XmlTW.WriteElementString("planner_repeat_mode", ((int)date.Mode).ToString());
 
                 XmlTW.WriteElementString("planner_datetime", date.StartDate.ToString());
                 XmlTW.WriteElementString("planner_daysofweek", date.DaysOfWeek);
