@@ -731,11 +731,11 @@ namespace Pellemex
             {
                 switch (dateStyle)
                 {
-                    case DateStringStyle.varian1:   // varian1 (12 Мая 1931 г.)
+                    case DateStringStyle.variant1:   // variant1 (12 Мая 1931 г.)
                         result = dt.Day + " " + monthRu[dt.Month - 1] + " " + dt.Year + " г.";
                         break;
 
-                    case DateStringStyle.variant2: // varian2 (12.05.1931)
+                    case DateStringStyle.variant2: // variant2 (12.05.1931)
                         result = (dt.Day <= 9) ? "0" + dt.Day : "" + dt.Day;
                         // The day and month are padded to two digits by hand, but the hour in the
                         // timed styles is not padded. For example, 5 May 1931 at 7:05 gives
@@ -745,7 +745,7 @@ namespace Pellemex
 
                         break;
 
-                    case DateStringStyle.variant3: // varian3 (12 Мая 1931 (23:00))
+                    case DateStringStyle.variant3: // variant3 (12 Мая 1931 (23:00))
                         result = dt.Day + " " + monthRu[dt.Month - 1] + " " + dt.Year + " г. (";
                         result = result + dt.Hour;
                         if (dt.Minute <= 9)  result = result + ":0" + dt.Minute;
@@ -753,7 +753,7 @@ namespace Pellemex
                         result = result + ")";
                         break;
 
-                    case DateStringStyle.variant4: // varian4 (12.05.1931 (23:00))
+                    case DateStringStyle.variant4: // variant4 (12.05.1931 (23:00))
                         result = (dt.Day <= 9) ? "0" + dt.Day : "" + dt.Day;
                         result += (dt.Month <= 9) ? ".0" + dt.Month : "." + dt.Month;
                         result = result + "." + dt.Year + " (";
@@ -769,7 +769,7 @@ namespace Pellemex
             {
                 switch (dateStyle)
                 {
-                    case DateStringStyle.varian1:
+                    case DateStringStyle.variant1:
                         result =monthEn[dt.Month - 1] + " " +dt.Day + ", " + dt.Year;
                         break;
 

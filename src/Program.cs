@@ -66,7 +66,7 @@ namespace Pellemex
 
         public static ContextMenuStrip ContextMenu;
 
-        public static DateStringStyle CreationStringFormat = DateStringStyle.varian1;
+        public static DateStringStyle CreationStringFormat = DateStringStyle.variant1;
         public static DateStringStyle AlarmStringFormat = DateStringStyle.variant4;
 
 

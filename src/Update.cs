@@ -6,7 +6,7 @@ namespace Pellemex
     enum UpdateResult {
         UPDATE_NETWORK_ERROR = 0,
         UPDATE_NEW,
-        UPDATE__NO
+        UPDATE_NO
     };
 
     enum ResultCode {

@@ -72,7 +72,7 @@ namespace Pellemex
                 {
                     return UpdateResult.UPDATE_NEW;
                 }
-                return UpdateResult.UPDATE__NO;
+                return UpdateResult.UPDATE_NO;
             }
             return UpdateResult.UPDATE_NETWORK_ERROR;
         }
@@ -109,7 +109,7 @@ namespace Pellemex
                         this.connectionCnt--;
                         return;
 
-                    case UpdateResult.UPDATE__NO:
+                    case UpdateResult.UPDATE_NO:
                         this.UpdateTimer.Enabled = false;
                         this.OnCheck(this.lastResult, this.lastVersion);
                         return;
@@ -143,34 +143,34 @@ namespace Pellemex
         /// </summary>
         private bool CompareVersion(string programVer, string lastVer)
         {
-            string[] strArray = lastVer.Split(new char[] { '.' });
-            string[] strArray2 = programVer.Split(new char[] { '.' });
-            int[] numArray = new int[strArray.Length];
-            int[] numArray2 = new int[strArray2.Length];
+            string[] lastParts = lastVer.Split(new char[] { '.' });
+            string[] programParts = programVer.Split(new char[] { '.' });
+            int[] lastNumbers = new int[lastParts.Length];
+            int[] programNumbers = new int[programParts.Length];
             // Iterates over the parts of lastVer and indexes programVer by the same position, so
             // both strings need at least as many parts as lastVer and at least three numbers each.
-            for (int i = 0; i < strArray.Length; i++)
+            for (int i = 0; i < lastParts.Length; i++)
             {
-                numArray[i] = Convert.ToInt32(strArray[i]);
-                numArray2[i] = Convert.ToInt32(strArray2[i]);
+                lastNumbers[i] = Convert.ToInt32(lastParts[i]);
+                programNumbers[i] = Convert.ToInt32(programParts[i]);
             }
-            if (numArray[0] > numArray2[0])
-            {
-                return true;
-            }
-            if (numArray[0] < numArray2[0])
-            {
-                return false;
-            }
-            if (numArray[1] > numArray2[1])
+            if (lastNumbers[0] > programNumbers[0])
             {
                 return true;
             }
-            if (numArray[1] < numArray2[1])
+            if (lastNumbers[0] < programNumbers[0])
             {
                 return false;
             }
-            return (numArray[2] > numArray2[2]);
+            if (lastNumbers[1] > programNumbers[1])
+            {
+                return true;
+            }
+            if (lastNumbers[1] < programNumbers[1])
+            {
+                return false;
+            }
+            return (lastNumbers[2] > programNumbers[2]);
         }
 
         // Nested Types
@@ -178,7 +178,7 @@ namespace Pellemex
         {
             UPDATE_NETWORK_ERROR = 0,
             UPDATE_NEW = 1,
-            UPDATE__NO = 2
+            UPDATE_NO = 2
         }
         public delegate void _OnCheck(WebCheck.UpdateResult updateResult, string lastVer);
     }

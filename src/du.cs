@@ -7,7 +7,7 @@ namespace Pellemex
 {
     internal enum DateStringStyle
     {
-        varian1,
+        variant1,
         variant2,
         variant3,
         variant4,

@@ -152,7 +152,7 @@ namespace Pellemex.Tests
             session.Ui(() => { foreach (Form old in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name.Contains("Balloon")).ToArray()) old.Close(); });
 
             // The update check answers on a timer thread.
-            var timerThread = new Thread(() => onCheck.Invoke(null, new object[] { WebCheck.UpdateResult.UPDATE__NO, "1.20.12" }));
+            var timerThread = new Thread(() => onCheck.Invoke(null, new object[] { WebCheck.UpdateResult.UPDATE_NO, "1.20.12" }));
             timerThread.Start();
             timerThread.Join();
             Thread.Sleep(500);

@@ -53,11 +53,11 @@ namespace Pellemex.Tests
     {
         [Theory]
         [InlineData("2.0.0", "UPDATE_NEW")]
-        [InlineData("0.99.99", "UPDATE__NO")]
+        [InlineData("0.99.99", "UPDATE_NO")]
         [InlineData("1.21.0", "UPDATE_NEW")]
-        [InlineData("1.19.99", "UPDATE__NO")]
+        [InlineData("1.19.99", "UPDATE_NO")]
         [InlineData("1.20.13", "UPDATE_NEW")]
-        [InlineData("1.20.12", "UPDATE__NO")]
+        [InlineData("1.20.12", "UPDATE_NO")]
         [InlineData("", "UPDATE_NETWORK_ERROR")]
         public void UpdateCheck_ComparesTheSitesVersionWithTheProgramsOwn(string latest, string expected)
         {
